@@ -235,6 +235,22 @@ namespace tilesetpal_win
 			public delegate_add_message_callback @delegate;
 		}
 		
+		/// <summary>
+		/// Lives in native memory while the work runs; the work polls the abort byte at offset 12
+		/// (Module.GetAborted).
+		/// </summary>
+		[StructLayout(LayoutKind.Sequential, Size = 16)]
+		public unsafe struct progressmonitor
+		{
+			public void cancel()
+			{
+				fixed (progressmonitor* self = &this)
+				{
+					Module.SetAborted(self);
+				}
+			}
+		}
+
 		private unsafe delegate void delegate_add_message_callback(std.@string* p_message);
 		public delegate void delegate_cancel();
 		private delegate void delegate_progress_callback(int p_current, int p_total);
