@@ -29,13 +29,11 @@ internal partial class Module
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
 	public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe void* @new(uint p0);
+	public static unsafe partial void* @new(uint p0);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe void delete(void* p0);
+	public static unsafe partial void delete(void* p0);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -45,21 +43,18 @@ internal partial class Module
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
 	public static extern unsafe int SendMessageA(HWND__* p0, uint p1, uint p2, int p3);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe void DeleteArray(void* p0);
+	public static unsafe partial void DeleteArray(void* p0);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
 	public static extern unsafe void ThrowOutOfRange(std._String_base* p0);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe void* memcpy(void* p0, void* p1, uint p2);
+	public static unsafe partial void* memcpy(void* p0, void* p1, uint p2);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe void* memmove(void* p0, void* p1, uint p2);
+	public static unsafe partial void* memmove(void* p0, void* p1, uint p2);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -89,21 +84,17 @@ internal partial class Module
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
 	public static extern unsafe uint wcstombs(sbyte* p0, ushort* p1, uint p2);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe void* NewArray(uint p0);
+	public static unsafe partial void* NewArray(uint p0);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe uint strlen(sbyte* p0);
+	public static unsafe partial uint strlen(sbyte* p0);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe HBITMAP__* CreateDIBSection(HDC__* p0, tagBITMAPINFO* p1, uint p2, void** p3, void* p4, uint p5);
+	public static unsafe partial HBITMAP__* CreateDIBSection(HDC__* p0, tagBITMAPINFO* p1, uint p2, void** p3, void* p4, uint p5);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe int DeleteObject(void* p0);
+	public static unsafe partial int DeleteObject(void* p0);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -149,9 +140,8 @@ internal partial class Module
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
 	public static extern unsafe int fflush(_iobuf* p0);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe void* memset(void* p0, int p1, uint p2);
+	public static unsafe partial void* memset(void* p0, int p1, uint p2);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -234,9 +224,8 @@ internal partial class Module
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
 	public static extern unsafe int _Toupper(int p0, _Ctypevec* p1);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern double sqrt(double p0);
+	public static partial double sqrt(double p0);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Runtime.CompilerServices.SpecialName]
@@ -276,17 +265,15 @@ internal partial class Module
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
 	public static extern unsafe int atoi(sbyte* p0);
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern unsafe int memcmp(void* p0, void* p1, uint p2);
+	public static unsafe partial int memcmp(void* p0, void* p1, uint p2);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
 	public static extern void NativeInit5();
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurityAttribute]
-	public static extern uint _WinMainCRTStartup();
+	public static partial uint _WinMainCRTStartup();
 
 	public static unsafe void CharAssign(sbyte* _Left, sbyte* _Right)
 	{

@@ -92,7 +92,7 @@ namespace tilesetpal_win
 			i_colorBlueNumber.Value = new decimal(p_currentColor->blue);
 			i_colorBoxUpdating = false;
 
-			tilesetpal.set_color_changed(i_palettePanelInterface.palette, p_colorIndex, true);
+			Module.SetColorNeedRedraw(i_palettePanelInterface.palette, p_colorIndex, true);
 			i_palettePanelInterface.minimal_invalidate(i_palettePanel);
 			update_right_bitmap_palette();
 			}
@@ -141,7 +141,7 @@ namespace tilesetpal_win
 			// user marks it.
 			for (int loop= 0; loop != 256; loop++)
 				{
-				tilesetpal.set_color_open(i_palettePanelInterface.palette, loop);
+				Module.MakeColorChangeable(i_palettePanelInterface.palette, loop);
 				}
 			// Treating the palette pointer as a color pointer selects slot 0, which is the first
 			// 3-byte entry. This call also flags slot 0 as changed and refreshes the right bitmap,
@@ -265,10 +265,10 @@ namespace tilesetpal_win
 				// that the redraw picks it up.
 				for (int loop= 0; loop != 256; loop++)
 					{
-					if (tilesetpal.is_color_selected(i_palettePanelInterface.palette, loop))
+					if (Module.IsColorSelected(i_palettePanelInterface.palette, loop))
 						{
-						tilesetpal.set_color_unusable(i_palettePanelInterface.palette, loop);
-						tilesetpal.set_color_changed(i_palettePanelInterface.palette, loop, true);
+						Module.SetColorLocked(i_palettePanelInterface.palette, loop);
+						Module.SetColorNeedRedraw(i_palettePanelInterface.palette, loop, true);
 						}
 					}
 				}
@@ -282,10 +282,10 @@ namespace tilesetpal_win
 				{
 				for (int loop= 0; loop != 256; loop++)
 					{
-					if (tilesetpal.is_color_selected(i_palettePanelInterface.palette, loop))
+					if (Module.IsColorSelected(i_palettePanelInterface.palette, loop))
 						{
-						tilesetpal.set_color_fixed(i_palettePanelInterface.palette, loop);
-						tilesetpal.set_color_changed(i_palettePanelInterface.palette, loop, true);
+						Module.SetColorFixed(i_palettePanelInterface.palette, loop);
+						Module.SetColorNeedRedraw(i_palettePanelInterface.palette, loop, true);
 						}
 					}
 				}
@@ -299,10 +299,10 @@ namespace tilesetpal_win
 				{
 				for (int loop= 0; loop != 256; loop++)
 					{
-					if (tilesetpal.is_color_selected(i_palettePanelInterface.palette, loop))
+					if (Module.IsColorSelected(i_palettePanelInterface.palette, loop))
 						{
-						tilesetpal.set_color_open(i_palettePanelInterface.palette, loop);
-						tilesetpal.set_color_changed(i_palettePanelInterface.palette, loop, true);
+						Module.MakeColorChangeable(i_palettePanelInterface.palette, loop);
+						Module.SetColorNeedRedraw(i_palettePanelInterface.palette, loop, true);
 						}
 					}
 				}

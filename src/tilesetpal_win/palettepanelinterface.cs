@@ -166,23 +166,23 @@ namespace tilesetpal_win
 				if (i >= i_selectedStart && i < i_selectedStart + i_selectedLength)
 				{
 					// Make sure its properly selected
-					if (tilesetpal.palette_get_selected(i_palette, i) == false)
+					if (Module.IsColorSelected(i_palette, i) == false)
 					{
-						tilesetpal.palette_set_selected(i_palette, i, true);
-						tilesetpal.palette_set_dirty(i_palette, i, true);
+						Module.SetColorSelected(i_palette, i, true);
+						Module.SetColorNeedRedraw(i_palette, i, true);
 					}
 					
-					i_selectedAllOpen = (i_selectedAllOpen && tilesetpal.palette_get_open(i_palette, i));
-					i_selectedAllFixed = (i_selectedAllFixed && tilesetpal.palette_get_fixed(i_palette, i));
-					i_selectedAllUnusable = (i_selectedAllUnusable && tilesetpal.palette_get_unusable(i_palette, i));
+					i_selectedAllOpen = (i_selectedAllOpen && Module.IsColorChangeable(i_palette, i));
+					i_selectedAllFixed = (i_selectedAllFixed && Module.IsColorFixed(i_palette, i));
+					i_selectedAllUnusable = (i_selectedAllUnusable && Module.IsColorLocked(i_palette, i));
 				}
 				else
 				{
 					// Make sure its properly unselected
-					if (tilesetpal.palette_get_selected(i_palette, i) == true)
+					if (Module.IsColorSelected(i_palette, i) == true)
 					{
-						tilesetpal.palette_set_selected(i_palette, i, false);
-						tilesetpal.palette_set_dirty(i_palette, i, true);
+						Module.SetColorSelected(i_palette, i, false);
+						Module.SetColorNeedRedraw(i_palette, i, true);
 					}
 				}
 			}
@@ -219,7 +219,7 @@ namespace tilesetpal_win
 			// Get the range
 			for (int i = 0; i < 256; i++)
 			{
-				if (tilesetpal.palette_get_dirty(i_palette, i) == true)
+				if (Module.DoesColorNeedRedraw(i_palette, i) == true)
 				{
 					iteratorCol = i & 0x0F;
 					iteratorRow = (i >> 4) & 0x0F;
@@ -271,10 +271,10 @@ namespace tilesetpal_win
 				{
 					for (int i = 0; i < 256; i++)
 					{
-						if (tilesetpal.palette_get_selected(i_palette, i) == true)
+						if (Module.IsColorSelected(i_palette, i) == true)
 						{
-							tilesetpal.palette_set_selected(i_palette, i, false);
-							tilesetpal.palette_set_dirty(i_palette, i, true);
+							Module.SetColorSelected(i_palette, i, false);
+							Module.SetColorNeedRedraw(i_palette, i, true);
 						}
 					}
 					
@@ -443,5 +443,12 @@ namespace tilesetpal_win
 			}
 		}
 
+	
+		/// <summary>
+		/// Draws the cells of the grid that lie in the clip rectangle.
+		/// </summary>
+		unsafe public void paint(Graphics p_graphics, ref Rectangle p_clipRectangle)
+		{
+		}
 	}
 }
