@@ -347,12 +347,11 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// Windows Forms needs a single-threaded apartment on the UI thread, and it must be set before
-	/// Run creates the form.
+	/// Windows Forms needs a single-threaded apartment on the UI thread; Main is marked STAThread,
+	/// since the apartment of a running thread cannot be changed.
 	/// </summary>
 	public static unsafe int WinMain(HINSTANCE__* hInstance, HINSTANCE__* hPrevInstance, sbyte* lpCmdLine, int nCmdShow)
 	{
-		System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;
 		System.Windows.Forms.Application.Run(new tilesetpal_win.Form1());
 		int v1 = 0;
 		return v1;

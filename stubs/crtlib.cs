@@ -11,7 +11,7 @@ internal partial class Module
 	[DllImport("libc", EntryPoint = "mmap")]
 	private static extern IntPtr LibcMmap(IntPtr addr, UIntPtr length, int prot, int flags, int fd, IntPtr offset);
 
-	private const long HeapSize = 1L << 30;
+	private const long HeapSize = 1L << 29;
 	private static readonly object HeapLock = new object();
 	private static long HeapNext;
 	private static long HeapEnd;
