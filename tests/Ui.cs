@@ -2,6 +2,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using tilesetpal_win;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace tilesetpal.tests
 {
 	// Reaches Form1's and the dialogs' private controls and handlers, as a user reaches them.

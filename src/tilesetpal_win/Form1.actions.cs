@@ -13,16 +13,102 @@ namespace tilesetpal_win
 
 	public partial class Form1
 		{
+		private unsafe tilesetpal.bitmap* i_sourceBitmap;
+		private unsafe tilesetpal.tilesetbitmap* i_finalBitmap;
+
 		private void load_dialog()
 			{
+			if (i_loadSourceDialog.ShowDialog(this) == DialogResult.OK)
+				{
+				load_source(i_loadSourceDialog.FileName);
+				}
+			}
+
+		// Shows the image in the left panel and copies it into the native source bitmap.
+		private unsafe void load_source(string p_fileName)
+			{
+			Bitmap image;
+			try
+				{
+				using (Bitmap file = new Bitmap(p_fileName))
+					{
+					image = new Bitmap(file);
+					}
+				}
+			catch (Exception exception)
+				{
+				MessageBox.Show(this, "The image could not be loaded: " + exception.Message, "Load", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+				}
+
+			Module.BitmapCreate(i_sourceBitmap, image.Width, image.Height, 32);
+			BitmapData data = image.LockBits(new Rectangle(0, 0, image.Width, image.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppRgb);
+			for (int y = 0; y < image.Height; y++)
+				{
+				Module.memcpy(Module.BitmapGetBits(i_sourceBitmap) + y * image.Width * 4, (byte*) data.Scan0 + y * data.Stride, (uint) (image.Width * 4));
+				}
+			image.UnlockBits(data);
+
+			i_leftBitmap = image;
+			i_leftBitmapPanel.AutoScrollMinSize = image.Size;
+			i_leftBitmapPanel.Invalidate();
+			i_reduceColorsButton.Enabled = true;
+			i_menuActionsReduceColors.Enabled = true;
 			}
 
 		private void save_dialog()
 			{
+			if (i_saveFinalDialog.ShowDialog(this) == DialogResult.OK)
+				{
+				save_final(i_saveFinalDialog.FileName);
+				}
 			}
 
-		private void reduce_colors()
+		// Writes the final image as an 8-bit BMP with the final palette.
+		private void save_final(string p_fileName)
 			{
+			try
+				{
+				i_rightBitmap.Save(p_fileName, ImageFormat.Bmp);
+				Globals.g_finalNotSaved = false;
+				}
+			catch (Exception exception)
+				{
+				MessageBox.Show(this, "The image could not be saved: " + exception.Message, "Save", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+			}
+
+		private unsafe void reduce_colors()
+			{
+			progresswindow progress_window = new progresswindow();
+			progress_window.sourceBitmap = i_sourceBitmap;
+			progress_window.finalBitmap = i_finalBitmap;
+			if (progress_window.ShowDialog(this) != DialogResult.OK)
+				{
+				return;
+				}
+
+			int width = Module.BitmapGetWidth((tilesetpal.bitmap*) i_finalBitmap);
+			int height = Module.BitmapGetHeight((tilesetpal.bitmap*) i_finalBitmap);
+			i_rightBitmap = new Bitmap(width, height, PixelFormat.Format8bppIndexed);
+			BitmapData data = i_rightBitmap.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
+			for (int y = 0; y < height; y++)
+				{
+				Module.memcpy((byte*) data.Scan0 + y * data.Stride, Module.BitmapGetBits((tilesetpal.bitmap*) i_finalBitmap) + y * ((width + 3) & ~3), (uint) width);
+				}
+			i_rightBitmap.UnlockBits(data);
+			i_rightBitmapPanel.AutoScrollMinSize = i_rightBitmap.Size;
+
+			for (int loop= 0; loop != 256; loop++)
+				{
+				Module.SetColorNeedRedraw(i_palettePanelInterface.palette, loop, true);
+				}
+			i_palettePanelInterface.minimal_invalidate(i_palettePanel);
+			i_colorIndexNumber_ValueChanged(this, EventArgs.Empty);
+			update_right_bitmap_palette();
+			i_saveButton.Enabled = true;
+			i_menuFileSave.Enabled = true;
+			Globals.g_finalNotSaved = true;
 			}
 
 		private void palette_merger_dialag()
@@ -41,8 +127,26 @@ namespace tilesetpal_win
 			{
 			}
 
-		private void update_right_bitmap_palette()
+		// Puts the current palette into the final image's colour table and shows it.
+		private unsafe void update_right_bitmap_palette()
 			{
+			if (i_rightBitmap == null)
+				{
+				return;
+				}
+
+			ColorPalette colors = i_rightBitmap.Palette;
+			for (int loop= 0; loop != 256; loop++)
+				{
+				tilesetpal.color* color = (tilesetpal.color*) (((byte*) i_palettePanelInterface.palette) + loop*3);
+				tagRGBQUAD* quad = Module.BitmapGetRgbQuad((tilesetpal.bitmap*) i_finalBitmap) + loop;
+				quad->rgbRed = color->red;
+				quad->rgbGreen = color->green;
+				quad->rgbBlue = color->blue;
+				colors.Entries[loop] = Color.FromArgb(color->red, color->green, color->blue);
+				}
+			i_rightBitmap.Palette = colors;
+			i_rightBitmapPanel.Invalidate();
 			}
 
 		// The slot that the index box shows

@@ -114,8 +114,9 @@ namespace tilesetpal_win
 			unsafe
 			{
 				// The worker is created in Load, when the window handle exists, because its
-				// callbacks post messages to that handle.
+				// callbacks reach the window through BeginInvoke and Invoke, which need that handle.
 				colorreductionthread crt = new colorreductionthread(this, this.i_sourceBitmap, this.i_finalBitmap, new delegate_workerthread_progress(this.i_workerthread_progress), new delegate_workerthread_add_message(this.i_workerthread_add_message), new delegate_workerthread_done(this.i_workerthread_done));
+				this.i_colorReductionThread = crt;
 				this.i_workerThread = new Thread(new ThreadStart(crt.thread_proc));
 				i_workerThread.Start();
 				// Until this line runs, the close button and Closing handler have no cancel
@@ -200,22 +201,16 @@ namespace tilesetpal_win
 				this.i_progressMonitor->cancel();
 		}
 		
-		[DllImport("user32.dll")]
-		private static extern int PostMessageA(int hWnd, uint msg, uint wParam, int lParam);
-		[DllImport("user32.dll")]
-		private static extern int SendMessageA(int hWnd, uint msg, uint wParam, int lParam);
-		
 		private unsafe void progress_callback(int p_current, int p_total)
 		{
-			// PostMessage returns at once, so the worker is not held up by progress updates;
-			// 0x8000 is WM_APP, and +1 marks progress.
-			PostMessageA(this.i_parentForm.Handle.ToInt32(), 0x8000+1, (uint)p_current, p_total);
+			// BeginInvoke returns at once, so the worker is not held up by progress updates.
+			this.i_parentForm.BeginInvoke(this.i_progress_callback, new object[] { p_current, p_total });
 		}
 		private unsafe void add_message_callback(std.@string* p_message)
 		{
-			// SendMessage waits for the window to handle WM_APP+2, which keeps the string buffer
-			// alive while the window reads it.
-			SendMessageA(this.i_parentForm.Handle.ToInt32(), 0x8000+2, 0, (int)p_message->c_str());
+			// Invoke waits for the window to take the text, which keeps the string buffer alive
+			// while it is read.
+			this.i_parentForm.Invoke(this.i_add_message_callback, new object[] { new string(p_message->c_str()) });
 		}
 		
 		/// <summary>

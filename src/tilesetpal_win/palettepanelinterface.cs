@@ -443,12 +443,46 @@ namespace tilesetpal_win
 			}
 		}
 
-	
 		/// <summary>
-		/// Draws the cells of the grid that lie in the clip rectangle.
+		/// Draws the cells of the grid that lie in the clip rectangle, each in its slot's colour:
+		/// selected cells are outlined in red, fixed cells carry a small black and white square and
+		/// unusable cells a cross. Each painted cell no longer needs a redraw.
 		/// </summary>
 		unsafe public void paint(Graphics p_graphics, ref Rectangle p_clipRectangle)
 		{
+			if (i_palette == null)
+			{
+				return;
+			}
+			
+			for (int i = 0; i < 256; i++)
+			{
+				Rectangle cell = new Rectangle((i & 0x0F) * (COLOR_RECT_WIDTH + COLOR_RECT_SPACING) + 4, ((i >> 4) & 0x0F) * (COLOR_RECT_HEIGHT + COLOR_RECT_SPACING) + 4, COLOR_RECT_WIDTH, COLOR_RECT_HEIGHT);
+				if (!cell.IntersectsWith(new Rectangle(p_clipRectangle.X - 2, p_clipRectangle.Y - 2, p_clipRectangle.Width + 4, p_clipRectangle.Height + 4)))
+				{
+					continue;
+				}
+				
+				tilesetpal.color* color = (tilesetpal.color*) ((byte*) i_palette + i * 3);
+				using (SolidBrush brush = new SolidBrush(Color.FromArgb(color->red, color->green, color->blue)))
+				{
+					p_graphics.FillRectangle(brush, cell);
+				}
+				p_graphics.DrawRectangle(Pens.Gray, cell);
+				if (Module.IsColorFixed(i_palette, i))
+				{
+					p_graphics.FillRectangle(Brushes.White, cell.X + 1, cell.Y + 1, 5, 5);
+					p_graphics.FillRectangle(Brushes.Black, cell.X + 2, cell.Y + 2, 3, 3);
+				}
+				else if (Module.IsColorLocked(i_palette, i))
+				{
+					p_graphics.DrawLine(Pens.White, cell.Left, cell.Top, cell.Right, cell.Bottom);
+					p_graphics.DrawLine(Pens.Black, cell.Left, cell.Bottom, cell.Right, cell.Top);
+				}
+				Rectangle outline = new Rectangle(cell.X - 1, cell.Y - 1, cell.Width + 2, cell.Height + 2);
+				p_graphics.DrawRectangle(Module.IsColorSelected(i_palette, i) ? Pens.Red : SystemPens.Control, outline);
+				Module.SetColorNeedRedraw(i_palette, i, false);
+			}
 		}
 	}
 }
