@@ -3226,9 +3226,9 @@ internal partial class Module
 		}
 		else
 		{
-			// In the other layout, 16 triples are read starting at byte 10. Entries 16 to 255 are
-			// zeroed so that no colour from an earlier load remains.
-			afa((std.o*)p_inFile, 10, 0);
+			// In the other layout, the header's 16 triples are read starting at byte 16. Entries 16
+			// to 255 are zeroed so that no colour from an earlier load remains.
+			afa((std.o*)p_inFile, 16, 0);
 			for (int v2 = 0; v2 < 16; v2++)
 			{
 				*(sbyte*)((nint)_this + v2 * 3) = (sbyte)aey((std.o*)p_inFile);
