@@ -115,16 +115,45 @@ namespace tilesetpal_win
 			{
 			}
 
-		private void color_dialog()
+		// The colour dialog opens with the current slot's colour; OK writes the chosen one into it.
+		private unsafe void color_dialog()
 			{
+			tilesetpal.color* color = current_color();
+			i_colorDialog.Color = Color.FromArgb(color->red, color->green, color->blue);
+			if (i_colorDialog.ShowDialog(this) == DialogResult.OK)
+				{
+				Module.ColorConstructor(color, i_colorDialog.Color.R, i_colorDialog.Color.G, i_colorDialog.Color.B);
+				color_value_changed(Decimal.ToInt32(i_colorIndexNumber.Value), color);
+				}
 			}
 
-		private void pick_color_left_panel(MouseEventArgs e)
+		// With the picker on and the left button down, the source pixel under the cursor goes into
+		// the current slot.
+		private unsafe void pick_color_left_panel(MouseEventArgs e)
 			{
+			if (!i_pickerButton.Checked || e.Button != MouseButtons.Left || i_leftBitmap == null)
+				return;
+			int x = e.X - i_leftBitmapPanel.AutoScrollPosition.X;
+			int y = e.Y - i_leftBitmapPanel.AutoScrollPosition.Y;
+			if (x < 0 || y < 0 || x >= i_leftBitmap.Width || y >= i_leftBitmap.Height)
+				return;
+			Color picked = i_leftBitmap.GetPixel(x, y);
+			Module.ColorConstructor(current_color(), picked.R, picked.G, picked.B);
+			color_value_changed(Decimal.ToInt32(i_colorIndexNumber.Value), current_color());
 			}
 
-		private void pick_color_right_panel(MouseEventArgs e)
+		// With the picker on and the left button down, the slot of the final pixel under the cursor
+		// is shown in the colour box.
+		private unsafe void pick_color_right_panel(MouseEventArgs e)
 			{
+			if (!i_pickerButton.Checked || e.Button != MouseButtons.Left || i_rightBitmap == null)
+				return;
+			int x = e.X - i_rightBitmapPanel.AutoScrollPosition.X;
+			int y = e.Y - i_rightBitmapPanel.AutoScrollPosition.Y;
+			if (x < 0 || y < 0 || x >= i_rightBitmap.Width || y >= i_rightBitmap.Height)
+				return;
+			int index = Module.BitmapGetBits((tilesetpal.bitmap*) i_finalBitmap)[y * ((i_rightBitmap.Width + 3) & ~3) + x];
+			update_color_box((tilesetpal.color*) (((byte*) i_palettePanelInterface.palette) + index*3), index);
 			}
 
 		// Puts the current palette into the final image's colour table and shows it.
