@@ -111,8 +111,22 @@ namespace tilesetpal_win
 			Globals.g_finalNotSaved = true;
 			}
 
-		private void palette_merger_dialag()
+		// The merger works on a copy of the main palette; OK takes its colours back.
+		private unsafe void palette_merger_dialag()
 			{
+			palettemerger merger = new palettemerger();
+			Module.PaletteAssign(merger.internalPalette, i_palettePanelInterface.palette);
+			if (merger.ShowDialog(this) == DialogResult.OK)
+				{
+				Module.PaletteAssign(i_palettePanelInterface.palette, merger.internalPalette);
+				for (int loop= 0; loop != 256; loop++)
+					{
+					Module.SetColorNeedRedraw(i_palettePanelInterface.palette, loop, true);
+					}
+				i_palettePanelInterface.minimal_invalidate(i_palettePanel);
+				i_colorIndexNumber_ValueChanged(this, EventArgs.Empty);
+				update_right_bitmap_palette();
+				}
 			}
 
 		// The colour dialog opens with the current slot's colour; OK writes the chosen one into it.
