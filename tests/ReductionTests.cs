@@ -8,7 +8,7 @@ namespace tilesetpal.tests
 	public class ReductionTests
 	{
 		// An image of p_colors distinct colours, one pixel each, in rows of 20.
-		static string MakeImage(int p_colors)
+		internal static string MakeImage(int p_colors)
 		{
 			string path = System.IO.Path.GetTempFileName() + ".png";
 			using (var image = new Bitmap(20, (p_colors + 19) / 20))
@@ -21,9 +21,9 @@ namespace tilesetpal.tests
 		}
 
 		// Loads, marks 0-15 fixed and 16-31 unusable, and reduces through the progress window.
-		static unsafe byte[] Reduce(tilesetpal_win.Form1 form, int p_colors)
+		internal static unsafe byte[] Reduce(tilesetpal_win.Form1 form, string p_image)
 		{
-			Ui.Call(form, "load_source", MakeImage(p_colors));
+			Ui.Call(form, "load_source", p_image);
 			var palette = Ui.Field<tilesetpal_win.palettepanelinterface>(form, "i_palettePanelInterface").palette;
 			for (int slot = 0; slot < 32; slot++)
 			{
@@ -57,7 +57,7 @@ namespace tilesetpal.tests
 		{
 			using (var form = Ui.Start())
 			{
-				byte[] indices = Reduce(form, 300);
+				byte[] indices = Reduce(form, MakeImage(300));
 				var palette = Ui.Field<tilesetpal_win.palettepanelinterface>(form, "i_palettePanelInterface").palette;
 				Assert.All(indices, index => Assert.False(index >= 16 && index < 32));
 				for (int slot = 0; slot < 16; slot++)
@@ -71,7 +71,7 @@ namespace tilesetpal.tests
 		{
 			using (var form = Ui.Start())
 			{
-				byte[] indices = Reduce(form, 40);
+				byte[] indices = Reduce(form, MakeImage(40));
 				var palette = Ui.Field<tilesetpal_win.palettepanelinterface>(form, "i_palettePanelInterface").palette;
 				var source = Ui.Field<Bitmap>(form, "i_leftBitmap");
 				for (int i = 0; i < indices.Length; i++)

@@ -20,6 +20,17 @@ namespace tilesetpal_win
 			}
 		}
 		
+		// Mono's scroll bars are child controls and send no WM_HSCROLL / WM_VSCROLL to the
+		// panel; their Scroll event reaches the same callback there.
+		public bitmappanel()
+		{
+			this.Scroll += delegate(object sender, ScrollEventArgs e)
+			{
+				if(this.i_OnScroll!=null)
+					this.i_OnScroll(this, e);
+			};
+		}
+		
 		protected override void WndProc(ref Message message)
 		{
 			// The base handler runs first, so the scroll position is already updated when the
