@@ -932,7 +932,7 @@ internal partial class Module
 	public static unsafe bool BitmapIsFree(tilesetpal.bitmap* _this)
 	{
 		byte v1 = *(byte*)((nint)_this + 4);
-		return v1 != 0;
+		return v1 == 0;
 	}
 
 	public static unsafe HBITMAP__* BitmapGetWinBitmap(tilesetpal.bitmap* _this)
@@ -2495,8 +2495,7 @@ internal partial class Module
 		else if (*(byte*)p_node != 0)
 		{
 			memcpy(p_destBuffer, (void*)*(int*)((nint)p_node + 4), (uint)(*(int*)((nint)p_node + 12) * 3));
-			// A null counts buffer skips the count copy. The offset pointer that is passed down
-			// from a null buffer is never dereferenced.
+			// A null counts buffer skips the count copy; the right subtree is then given null too.
 			if (p_colorCounts != null)
 			{
 				memcpy(p_colorCounts, (void*)*(int*)((nint)p_node + 8), (uint)(*(int*)((nint)p_node + 12) * 4));
@@ -2507,7 +2506,7 @@ internal partial class Module
 		else
 		{
 			int v2 = BuildPaletteColorsRecursive(_this, (tilesetpal.colortree.node*)*(int*)((nint)p_node + 12), p_destBuffer, p_colorCounts);
-			v2 = v2 + BuildPaletteColorsRecursive(_this, (tilesetpal.colortree.node*)*(int*)((nint)p_node + 16), (tilesetpal.color*)((nint)p_destBuffer + v2 * 3), (int*)((nint)p_colorCounts + v2 * 4));
+			v2 = v2 + BuildPaletteColorsRecursive(_this, (tilesetpal.colortree.node*)*(int*)((nint)p_node + 16), (tilesetpal.color*)((nint)p_destBuffer + v2 * 3), p_colorCounts == null ? null : (int*)((nint)p_colorCounts + v2 * 4));
 			v1 = v2;
 		}
 

@@ -82,5 +82,19 @@ namespace tilesetpal.tests
 				}
 			}
 		}
+
+		[Fact]
+		public unsafe void PaletteColoursAreBuiltWithoutACountsBuffer()
+		{
+			colortree* tree = Module.ColorTreeConstructor((colortree*)Module.@new(8));
+			color black, red;
+			Module.ColorConstructor(&black, 0, 0, 0);
+			Module.ColorConstructor(&red, 255, 0, 0);
+			Module.ColorTreeInsert(tree, &black);
+			Module.ColorTreeInsert(tree, &red);
+			color* colors = stackalloc color[2];
+			Module.BuildPaletteColors(tree, colors, null);
+			Assert.Equal(255, colors[1].red);
+		}
 	}
 }

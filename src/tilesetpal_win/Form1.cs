@@ -432,6 +432,7 @@ namespace tilesetpal_win
 			{
 			aboutwindow about_window= new aboutwindow();
 			about_window.ShowDialog(this);
+			about_window.Dispose();
 			}
 
 		private void i_menuActionsReduceColors_Click(object sender, System.EventArgs e)

@@ -284,8 +284,13 @@ namespace tilesetpal_win
 					// column 0.
 					int relativeColorX = (e.X - 2 - 1) / (COLOR_RECT_WIDTH + COLOR_RECT_SPACING);
 					int relativeColorY = (e.Y - 2 - 1) / (COLOR_RECT_HEIGHT + COLOR_RECT_SPACING);
-					// The start index is not clamped here, so a press outside the grid can give a
-					// value outside 0..255. Clamping happens later, after the range is ordered.
+					// A press right of the grid starts at its row's last column. The row is not
+					// clamped here, so a press above or below the grid can give a value outside
+					// 0..255. That is clamped later, after the range is ordered.
+					if (relativeColorX >= 16)
+					{
+						relativeColorX = 0xF;
+					}
 					this.i_selectIndexStart = relativeColorX + relativeColorY * 16;
 					this.i_selectLastIndexEnd = -1;
 				}
