@@ -1,7 +1,7 @@
 // The native core's own functions that Module.cs calls and does not hold.
 internal partial class Module
 {
-	public static unsafe void arj(tilesetpal.palette* _this)
+	public static unsafe void PaletteConstructor(tilesetpal.palette* _this)
 	{
 		for (int index = 0; index < 256; index++)
 		{
@@ -11,19 +11,14 @@ internal partial class Module
 		memset((void*)((nint)_this + 768), 0, 256u);
 	}
 
-	public static unsafe void ark(tilesetpal.palette* _this)
+	public static unsafe void PaletteDestructor(tilesetpal.palette* _this)
 	{
-	}
-
-	public static unsafe void akz(tilesetpal.colorsubdivision.colornode* _this)
-	{
-		ColorNodeDestructor(_this);
 	}
 
 	/// <summary>
 	/// delete[] of a colour array: its element count lies in the 4 bytes before it.
 	/// </summary>
-	public static unsafe void* aog(tilesetpal.color* _this, uint _Flags)
+	public static unsafe void* ColorArrayDeletingDestructor(tilesetpal.color* _this, uint _Flags)
 	{
 		if ((_Flags & 2u) != 0u)
 		{
@@ -132,7 +127,7 @@ internal partial class Module
 			{
 				memcpy(newColors + 1, colors, (uint)(entries * 3));
 				memcpy(newCounts, (void*)*(int*)(leaf + 8), (uint)(entries * 4));
-				aog(colors, 3u);
+				ColorArrayDeletingDestructor(colors, 3u);
 				delete((void*)*(int*)(leaf + 8));
 			}
 

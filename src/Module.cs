@@ -317,13 +317,13 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// Copies the shared locale pointer and then passes it to aag.
+	/// Copies the shared locale pointer and then passes it to LocaleImpIncref.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
 	public static unsafe std.locale* LocaleConstructor(std.locale* _this, std.locale* _Right)
 	{
 		*(int*)_this = *(int*)_Right;
-		aag(*(int*)_this);
+		LocaleImpIncref(*(int*)_this);
 		return _this;
 	}
 
@@ -395,13 +395,13 @@ internal partial class Module
 		// still points at the wanted characters when the head goes.
 		if ((nint)_this == (nint)_Right)
 		{
-			StringErase(_this, _Roff + v1, et);
+			StringErase(_this, _Roff + v1, npos);
 			StringErase(_this, 0u, _Roff);
 		}
 		else if (StringGrow(_this, v1, false))
 		{
 			CharCopy(StringPtr(_this), (sbyte*)((nint)StringPtrConst(_Right) + (int)_Roff), v1);
-			abb(_this, v1);
+			StringEos(_this, v1);
 		}
 
 		return _this;
@@ -426,7 +426,7 @@ internal partial class Module
 		}
 
 		*(int*)((nint)_this + 24) = 15;
-		abb(_this, _Newsize);
+		StringEos(_this, _Newsize);
 	}
 
 	/// <summary>
@@ -481,7 +481,7 @@ internal partial class Module
 		{
 			CharMove((sbyte*)((nint)StringPtr(_this) + (int)_Off), (sbyte*)((nint)StringPtr(_this) + (int)_Off + (int)_Count), (uint)(*(int*)((nint)_this + 20)) - _Off - _Count);
 			uint v1 = (uint)(*(int*)((nint)_this + 20)) - _Count;
-			abb(_this, v1);
+			StringEos(_this, v1);
 		}
 
 		return _this;
@@ -501,7 +501,7 @@ internal partial class Module
 
 		if ((uint)(*(int*)((nint)_this + 24)) < _Newsize)
 		{
-			abf(_this, _Newsize, (uint)(*(int*)((nint)_this + 20)));
+			StringCopy(_this, _Newsize, (uint)(*(int*)((nint)_this + 20)));
 		}
 		else if (_Trim && _Newsize < 16u)
 		{
@@ -519,7 +519,7 @@ internal partial class Module
 		}
 		else if (_Newsize == 0u)
 		{
-			abb(_this, 0u);
+			StringEos(_this, 0u);
 		}
 
 		return 0u < _Newsize;
@@ -600,7 +600,7 @@ internal partial class Module
 
 	public static unsafe std.d* StringAssign(std.d* _this, sbyte* _Ptr)
 	{
-		std.d* v1 = aav(_this, _Ptr, CharLength(_Ptr));
+		std.d* v1 = StringAssign(_this, _Ptr, CharLength(_Ptr));
 		return v1;
 	}
 
@@ -831,7 +831,7 @@ internal partial class Module
 
 	public static unsafe void SentryDestructor(std.o.sentry* _this)
 	{
-		afd((std.o._Sentry_base*)_this);
+		SentryBaseDestructor((std.o._Sentry_base*)_this);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -886,8 +886,8 @@ internal partial class Module
 
 	public static unsafe void InFileStreamVbaseDestructor(std.bj* _this)
 	{
-		afu((std.bj*)((nint)_this + 100));
-		aeu((std.ad*)((nint)_this + 100));
+		InFileStreamDestructor((std.bj*)((nint)_this + 100));
+		IosDestructor((std.ad*)((nint)_this + 100));
 	}
 
 	public static unsafe tilesetpal.bitmap.error* BitmapErrorAssign(tilesetpal.bitmap.error* _this, tilesetpal.bitmap.error* _Right)
@@ -900,8 +900,8 @@ internal partial class Module
 
 	public static unsafe void OutFileStreamVbaseDestructor(std.cb* _this)
 	{
-		agi((std.cb*)((nint)_this + 96));
-		aeu((std.ad*)((nint)_this + 96));
+		OutFileStreamDestructor((std.cb*)((nint)_this + 96));
+		IosDestructor((std.ad*)((nint)_this + 96));
 	}
 
 	/// <summary>
@@ -1082,7 +1082,7 @@ internal partial class Module
 
 	public static unsafe void FilebufInitcvt(std.cg* _this, std.locale* _Loc)
 	{
-		aic(_this, ajk(_Loc));
+		FilebufInitcvt(_this, UseCodecvtFacet(_Loc));
 	}
 
 	public static unsafe int FposToOffset(std.ac* _this)
@@ -1095,7 +1095,7 @@ internal partial class Module
 
 	public static unsafe void* FacetDeletingDestructor(std.locale* _this, uint _Flags)
 	{
-		abz(_this);
+		FacetDestructor(_this);
 		if ((_Flags & 1u) != 0u)
 		{
 			delete(_this);
@@ -1117,19 +1117,19 @@ internal partial class Module
 
 	public static unsafe void OstreamVbaseDestructor(std.m* _this)
 	{
-		aeo((std.m*)((nint)_this + 4));
-		aeu((std.ad*)((nint)_this + 4));
+		OstreamDestructor((std.m*)((nint)_this + 4));
+		IosDestructor((std.ad*)((nint)_this + 4));
 	}
 
 	public static unsafe void IstreamVbaseDestructor(std.o* _this)
 	{
-		aex((std.o*)((nint)_this + 8));
-		aeu((std.ad*)((nint)_this + 8));
+		IstreamDestructor((std.o*)((nint)_this + 8));
+		IosDestructor((std.ad*)((nint)_this + 8));
 	}
 
 	public static unsafe std.d* StringAppend(std.d* _this, sbyte* _Ptr)
 	{
-		std.d* v1 = agx(_this, _Ptr, CharLength(_Ptr));
+		std.d* v1 = StringAppend(_this, _Ptr, CharLength(_Ptr));
 		return v1;
 	}
 
@@ -1138,7 +1138,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe std.d* StringAppend(std.d* _this, uint _Count, sbyte _Ch)
 	{
-		if ((uint)((int)et - *(int*)((nint)_this + 20)) <= _Count)
+		if ((uint)((int)npos - *(int*)((nint)_this + 20)) <= _Count)
 		{
 			ThrowLengthError((std._String_base*)_this);
 		}
@@ -1149,7 +1149,7 @@ internal partial class Module
 			if (StringGrow(_this, v1, false))
 			{
 				CharAssign((sbyte*)((nint)StringPtr(_this) + *(int*)((nint)_this + 20)), _Count, _Ch);
-				abb(_this, v1);
+				StringEos(_this, v1);
 			}
 		}
 
@@ -1158,7 +1158,7 @@ internal partial class Module
 
 	public static unsafe std.d* StringAssign(std.d* _this, std.d* _Right)
 	{
-		std.d* v1 = StringAssign(_this, _Right, 0u, et);
+		std.d* v1 = StringAssign(_this, _Right, 0u, npos);
 		return v1;
 	}
 
@@ -1202,7 +1202,7 @@ internal partial class Module
 	{
 		*(int*)_this = _Off;
 		*(long*)((nint)_this + 8) = _Fpz;
-		*(int*)((nint)_this + 16) = po;
+		*(int*)((nint)_this + 16) = FposStinit;
 		return _this;
 	}
 
@@ -1282,7 +1282,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe std.d* StringAssign(std.d* _this, uint _Count, sbyte _Ch)
 	{
-		if (_Count == et)
+		if (_Count == npos)
 		{
 			ThrowLengthError((std._String_base*)_this);
 		}
@@ -1290,7 +1290,7 @@ internal partial class Module
 		if (StringGrow(_this, _Count, false))
 		{
 			CharAssign(StringPtr(_this), _Count, _Ch);
-			abb(_this, _Count);
+			StringEos(_this, _Count);
 		}
 
 		return _this;
@@ -1311,7 +1311,7 @@ internal partial class Module
 		IosBaseInit((std.ios_base*)_this);
 		*(int*)((nint)_this + 40) = (int)_Strbuf;
 		*(int*)((nint)_this + 44) = 0;
-		*(sbyte*)((nint)_this + 48) = ajf(_this, 32);
+		*(sbyte*)((nint)_this + 48) = IosWiden(_this, 32);
 		if (*(int*)((nint)_this + 40) == 0)
 		{
 			IosSetstate(_this, 4, false);
@@ -1350,8 +1350,8 @@ internal partial class Module
 		*(int*)((nint)_this + 36) = (int)((nint)_this + 28);
 		*(int*)((nint)_this + 48) = (int)((nint)_this + 40);
 		*(int*)((nint)_this + 52) = (int)((nint)_this + 44);
-		ajg(_this, null, null);
-		ahs(_this, null, null, null);
+		StreambufSetp(_this, null, null);
+		StreambufSetg(_this, null, null, null);
 	}
 
 	/// <summary>
@@ -1372,8 +1372,8 @@ internal partial class Module
 		}
 
 		*(int*)((nint)_this + 88) = (int)_File;
-		*(int*)((nint)_this + 80) = pm;
-		*(int*)((nint)_this + 64) = pm;
+		*(int*)((nint)_this + 80) = FilebufStinit;
+		*(int*)((nint)_this + 64) = FilebufStinit;
 		*(int*)((nint)_this + 60) = 0;
 	}
 
@@ -1407,7 +1407,7 @@ internal partial class Module
 			_Count = v1;
 		}
 
-		if ((uint)((int)et - *(int*)((nint)_this + 20)) <= _Count)
+		if ((uint)((int)npos - *(int*)((nint)_this + 20)) <= _Count)
 		{
 			ThrowLengthError((std._String_base*)_this);
 		}
@@ -1418,7 +1418,7 @@ internal partial class Module
 			if (StringGrow(_this, v1, false))
 			{
 				CharCopy((sbyte*)((nint)StringPtr(_this) + *(int*)((nint)_this + 20)), (sbyte*)((nint)StringPtrConst(_Right) + (int)_Roff), _Count);
-				abb(_this, v1);
+				StringEos(_this, v1);
 			}
 		}
 
@@ -1875,7 +1875,7 @@ internal partial class Module
 
 	public static unsafe void* ColorNodeDeletingDestructor(tilesetpal.colorsubdivision.colornode* _this, uint _Flags)
 	{
-		akz(_this);
+		ColorNodeDestructor(_this);
 		if ((_Flags & 1u) != 0u)
 		{
 			delete(_this);
@@ -1886,7 +1886,7 @@ internal partial class Module
 
 	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrVectorAccess(std.co* _this)
 	{
-		tilesetpal.colorsubdivision.colornode** v1 = alo((std.cp*)_this);
+		tilesetpal.colorsubdivision.colornode** v1 = NodePtrVectorBack((std.cp*)_this);
 		return v1;
 	}
 
@@ -1991,7 +1991,7 @@ internal partial class Module
 		{
 			if (NodePtrVectorMaxSize(_this) < _Capacity)
 			{
-				amg(_this);
+				NodePtrVectorXlen(_this);
 			}
 			else
 			{
@@ -2465,7 +2465,7 @@ internal partial class Module
 			tilesetpal.color* a2 = (tilesetpal.color*)*(int*)((nint)p_node + 4);
 			if (a2 != null)
 			{
-				aog(a2, 3u);
+				ColorArrayDeletingDestructor(a2, 3u);
 			}
 
 			delete((void*)*(int*)((nint)p_node + 8));
@@ -2580,8 +2580,8 @@ internal partial class Module
 
 	public static unsafe void FstreamVbaseDestructor(std.cz* _this)
 	{
-		aoy((std.cz*)((nint)_this + 84));
-		aeu((std.ad*)((nint)_this + 84));
+		FstreamDestructor((std.cz*)((nint)_this + 84));
+		IosDestructor((std.ad*)((nint)_this + 84));
 	}
 
 	/// <summary>
@@ -2591,27 +2591,27 @@ internal partial class Module
 	public static unsafe int StringbufUnderflow(std.dd* _this)
 	{
 		int v1;
-		if (aho((std.ae*)_this) == null)
+		if (StreambufGptr((std.ae*)_this) == null)
 		{
 			v1 = Eof();
 		}
-		else if ((nuint)(nint)aho((std.ae*)_this) < (nuint)(nint)ahq((std.ae*)_this))
+		else if ((nuint)(nint)StreambufGptr((std.ae*)_this) < (nuint)(nint)StreambufEgptr((std.ae*)_this))
 		{
-			v1 = ToIntType(aho((std.ae*)_this));
+			v1 = ToIntType(StreambufGptr((std.ae*)_this));
 		}
-		else if ((*(int*)((nint)_this + 64) & 4) != 0 || ahp((std.ae*)_this) == null || (nuint)(nint)ahp((std.ae*)_this) <= (nuint)(nint)aho((std.ae*)_this) && !((uint)(*(int*)((nint)_this + 60)) > (nuint)(nint)aho((std.ae*)_this)))
+		else if ((*(int*)((nint)_this + 64) & 4) != 0 || StreambufPptr((std.ae*)_this) == null || (nuint)(nint)StreambufPptr((std.ae*)_this) <= (nuint)(nint)StreambufGptr((std.ae*)_this) && !((uint)(*(int*)((nint)_this + 60)) > (nuint)(nint)StreambufGptr((std.ae*)_this)))
 		{
 			v1 = Eof();
 		}
 		else
 		{
-			if (!((uint)(*(int*)((nint)_this + 60)) >= (nuint)(nint)ahp((std.ae*)_this)))
+			if (!((uint)(*(int*)((nint)_this + 60)) >= (nuint)(nint)StreambufPptr((std.ae*)_this)))
 			{
-				*(int*)((nint)_this + 60) = (int)ahp((std.ae*)_this);
+				*(int*)((nint)_this + 60) = (int)StreambufPptr((std.ae*)_this);
 			}
 
-			ahs((std.ae*)_this, ahn((std.ae*)_this), aho((std.ae*)_this), (sbyte*)*(int*)((nint)_this + 60));
-			v1 = ToIntType(aho((std.ae*)_this));
+			StreambufSetg((std.ae*)_this, StreambufEback((std.ae*)_this), StreambufGptr((std.ae*)_this), (sbyte*)*(int*)((nint)_this + 60));
+			v1 = ToIntType(StreambufGptr((std.ae*)_this));
 		}
 
 		return v1;
@@ -2623,20 +2623,20 @@ internal partial class Module
 	/// </summary>
 	public static unsafe std.ac* StringbufSeekoff(std.dd* _this, std.ac* _Result, int _Off, int _Way, int _Which)
 	{
-		if (ahp((std.ae*)_this) != null && !((uint)(*(int*)((nint)_this + 60)) >= (nuint)(nint)ahp((std.ae*)_this)))
+		if (StreambufPptr((std.ae*)_this) != null && !((uint)(*(int*)((nint)_this + 60)) >= (nuint)(nint)StreambufPptr((std.ae*)_this)))
 		{
-			*(int*)((nint)_this + 60) = (int)ahp((std.ae*)_this);
+			*(int*)((nint)_this + 60) = (int)StreambufPptr((std.ae*)_this);
 		}
 
-		if ((_Which & 1) != 0 && aho((std.ae*)_this) != null)
+		if ((_Which & 1) != 0 && StreambufGptr((std.ae*)_this) != null)
 		{
 			if (_Way == 2)
 			{
-				_Off = (int)(_Off + (*(int*)((nint)_this + 60) - (nint)ahn((std.ae*)_this)));
+				_Off = (int)(_Off + (*(int*)((nint)_this + 60) - (nint)StreambufEback((std.ae*)_this)));
 			}
 			else if (_Way == 1 && (_Which & 2) == 0)
 			{
-				_Off = (int)(_Off + ((nint)aho((std.ae*)_this) - (nint)ahn((std.ae*)_this)));
+				_Off = (int)(_Off + ((nint)StreambufGptr((std.ae*)_this) - (nint)StreambufEback((std.ae*)_this)));
 			}
 			else if (_Way != 0)
 			{
@@ -2645,12 +2645,12 @@ internal partial class Module
 
 			// Targets beyond the written end, or before the start, fail with the bad offset, and
 			// the position is left unchanged.
-			if (0 <= _Off && !(_Off > *(int*)((nint)_this + 60) - (nint)ahn((std.ae*)_this)))
+			if (0 <= _Off && !(_Off > *(int*)((nint)_this + 60) - (nint)StreambufEback((std.ae*)_this)))
 			{
-				ahr((std.ae*)_this, (int)((nint)ahn((std.ae*)_this) - (nint)aho((std.ae*)_this) + _Off));
-				if ((_Which & 2) != 0 && ahp((std.ae*)_this) != null)
+				StreambufGbump((std.ae*)_this, (int)((nint)StreambufEback((std.ae*)_this) - (nint)StreambufGptr((std.ae*)_this) + _Off));
+				if ((_Which & 2) != 0 && StreambufPptr((std.ae*)_this) != null)
 				{
-					ajg((std.ae*)_this, apl((std.ae*)_this), aho((std.ae*)_this), aht((std.ae*)_this));
+					StreambufSetp((std.ae*)_this, StreambufPbase((std.ae*)_this), StreambufGptr((std.ae*)_this), StreambufEpptr((std.ae*)_this));
 				}
 			}
 			else
@@ -2658,24 +2658,24 @@ internal partial class Module
 				_Off = _BADOFF;
 			}
 		}
-		else if ((_Which & 2) != 0 && ahp((std.ae*)_this) != null)
+		else if ((_Which & 2) != 0 && StreambufPptr((std.ae*)_this) != null)
 		{
 			if (_Way == 2)
 			{
-				_Off = (int)(_Off + (*(int*)((nint)_this + 60) - (nint)ahn((std.ae*)_this)));
+				_Off = (int)(_Off + (*(int*)((nint)_this + 60) - (nint)StreambufEback((std.ae*)_this)));
 			}
 			else if (_Way == 1)
 			{
-				_Off = (int)(_Off + ((nint)ahp((std.ae*)_this) - (nint)ahn((std.ae*)_this)));
+				_Off = (int)(_Off + ((nint)StreambufPptr((std.ae*)_this) - (nint)StreambufEback((std.ae*)_this)));
 			}
 			else if (_Way != 0)
 			{
 				_Off = _BADOFF;
 			}
 
-			if (0 <= _Off && !(_Off > *(int*)((nint)_this + 60) - (nint)ahn((std.ae*)_this)))
+			if (0 <= _Off && !(_Off > *(int*)((nint)_this + 60) - (nint)StreambufEback((std.ae*)_this)))
 			{
-				ahw((std.ae*)_this, (int)((nint)ahn((std.ae*)_this) - (nint)ahp((std.ae*)_this) + _Off));
+				StreambufPbump((std.ae*)_this, (int)((nint)StreambufEback((std.ae*)_this) - (nint)StreambufPptr((std.ae*)_this) + _Off));
 			}
 			else
 			{
@@ -2693,8 +2693,8 @@ internal partial class Module
 
 	public static unsafe void StringStreamVbaseDestructor(std.dc* _this)
 	{
-		aoz((std.dc*)((nint)_this + 12));
-		aeu((std.ad*)((nint)_this + 12));
+		StringStreamDestructor((std.dc*)((nint)_this + 12));
+		IosDestructor((std.ad*)((nint)_this + 12));
 	}
 
 	public static unsafe sbyte IosFill(std.ad* _this)
@@ -2712,20 +2712,20 @@ internal partial class Module
 		if ((*(int*)((nint)_this + 64) & 1) != 0)
 		{
 			sbyte* a1;
-			if (ahp((std.ae*)_this) != null)
+			if (StreambufPptr((std.ae*)_this) != null)
 			{
-				a1 = aht((std.ae*)_this);
+				a1 = StreambufEpptr((std.ae*)_this);
 			}
 			else
 			{
-				a1 = ahq((std.ae*)_this);
+				a1 = StreambufEgptr((std.ae*)_this);
 			}
 
-			CharDeallocate((std.z*)((nint)_this + 68), ahn((std.ae*)_this), (uint)(int)((nint)a1 - (nint)ahn((std.ae*)_this)));
+			CharDeallocate((std.z*)((nint)_this + 68), StreambufEback((std.ae*)_this), (uint)(int)((nint)a1 - (nint)StreambufEback((std.ae*)_this)));
 		}
 
-		ahs((std.ae*)_this, null, null, null);
-		ajg((std.ae*)_this, null, null);
+		StreambufSetg((std.ae*)_this, null, null, null);
+		StreambufSetp((std.ae*)_this, null, null);
 		*(int*)((nint)_this + 60) = 0;
 		*(int*)((nint)_this + 64) = *(int*)((nint)_this + 64) & -2;
 	}
@@ -2760,15 +2760,15 @@ internal partial class Module
 			*(int*)((nint)_this + 60) = (int)((nint)v1 + (int)_Count);
 			if ((*(int*)((nint)_this + 64) & 4) == 0)
 			{
-				ahs((std.ae*)_this, v1, v1, (sbyte*)((nint)v1 + (int)_Count));
+				StreambufSetg((std.ae*)_this, v1, v1, (sbyte*)((nint)v1 + (int)_Count));
 			}
 
 			if ((*(int*)((nint)_this + 64) & 2) == 0)
 			{
-				ajg((std.ae*)_this, v1, (sbyte*)((nint)v1 + (int)_Count));
-				if (aho((std.ae*)_this) == null)
+				StreambufSetp((std.ae*)_this, v1, (sbyte*)((nint)v1 + (int)_Count));
+				if (StreambufGptr((std.ae*)_this) == null)
 				{
-					ahs((std.ae*)_this, v1, null, v1);
+					StreambufSetg((std.ae*)_this, v1, null, v1);
 				}
 			}
 
@@ -2944,19 +2944,19 @@ internal partial class Module
 
 	public static unsafe std.d* NumpunctGrouping(std.de* _this, std.d* _Dest)
 	{
-		aar(_Dest, (sbyte*)*(int*)((nint)_this + 8));
+		StringConstructor(_Dest, (sbyte*)*(int*)((nint)_this + 8));
 		return _Dest;
 	}
 
 	public static unsafe std.d* NumpunctFalsename(std.de* _this, std.d* _Dest)
 	{
-		aar(_Dest, (sbyte*)*(int*)((nint)_this + 16));
+		StringConstructor(_Dest, (sbyte*)*(int*)((nint)_this + 16));
 		return _Dest;
 	}
 
 	public static unsafe std.d* NumpunctTruename(std.de* _this, std.d* _Dest)
 	{
-		aar(_Dest, (sbyte*)*(int*)((nint)_this + 20));
+		StringConstructor(_Dest, (sbyte*)*(int*)((nint)_this + 20));
 		return _Dest;
 	}
 
@@ -2971,7 +2971,7 @@ internal partial class Module
 			ThrowOutOfRange((std._String_base*)_this);
 		}
 
-		if ((uint)((int)et - *(int*)((nint)_this + 20)) <= _Count)
+		if ((uint)((int)npos - *(int*)((nint)_this + 20)) <= _Count)
 		{
 			ThrowLengthError((std._String_base*)_this);
 		}
@@ -2983,7 +2983,7 @@ internal partial class Module
 			{
 				CharMove((sbyte*)((nint)StringPtr(_this) + (int)_Off + (int)_Count), (sbyte*)((nint)StringPtr(_this) + (int)_Off), (uint)(*(int*)((nint)_this + 20)) - _Off);
 				CharAssign((sbyte*)((nint)StringPtr(_this) + (int)_Off), _Count, _Ch);
-				abb(_this, v1);
+				StringEos(_this, v1);
 			}
 		}
 
@@ -3187,13 +3187,13 @@ internal partial class Module
 	[System.Runtime.CompilerServices.SpecialName]
 	public static unsafe tilesetpal.paletteloader* PaletteLoaderConstructor(tilesetpal.paletteloader* _this)
 	{
-		arj((tilesetpal.palette*)_this);
+		PaletteConstructor((tilesetpal.palette*)_this);
 		return _this;
 	}
 
 	public static unsafe void PaletteLoaderDestructor(tilesetpal.paletteloader* _this)
 	{
-		ark((tilesetpal.palette*)_this);
+		PaletteDestructor((tilesetpal.palette*)_this);
 	}
 
 	/// <summary>
@@ -3203,8 +3203,8 @@ internal partial class Module
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	public static unsafe bool FileIsPalette(tilesetpal.paletteloader* _this, std.bj* p_inFile)
 	{
-		afa((std.o*)p_inFile, 0, 0);
-		return aey((std.o*)p_inFile) == 10;
+		IstreamSeekg((std.o*)p_inFile, 0, 0);
+		return IstreamGet((std.o*)p_inFile) == 10;
 	}
 
 	/// <summary>
@@ -3213,26 +3213,26 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void DoLoadColors(tilesetpal.paletteloader* _this, std.bj* p_inFile)
 	{
-		afa((std.o*)p_inFile, -769, 2);
-		if (aey((std.o*)p_inFile) == 12)
+		IstreamSeekg((std.o*)p_inFile, -769, 2);
+		if (IstreamGet((std.o*)p_inFile) == 12)
 		{
 			for (int v1 = 0; v1 < 256; v1++)
 			{
-				*(sbyte*)((nint)_this + v1 * 3) = (sbyte)aey((std.o*)p_inFile);
-				*(sbyte*)((nint)_this + v1 * 3 + 1) = (sbyte)aey((std.o*)p_inFile);
-				*(sbyte*)((nint)_this + v1 * 3 + 2) = (sbyte)aey((std.o*)p_inFile);
+				*(sbyte*)((nint)_this + v1 * 3) = (sbyte)IstreamGet((std.o*)p_inFile);
+				*(sbyte*)((nint)_this + v1 * 3 + 1) = (sbyte)IstreamGet((std.o*)p_inFile);
+				*(sbyte*)((nint)_this + v1 * 3 + 2) = (sbyte)IstreamGet((std.o*)p_inFile);
 			}
 		}
 		else
 		{
 			// In the other layout, the header's 16 triples are read starting at byte 16. Entries 16
 			// to 255 are zeroed so that no colour from an earlier load remains.
-			afa((std.o*)p_inFile, 16, 0);
+			IstreamSeekg((std.o*)p_inFile, 16, 0);
 			for (int v2 = 0; v2 < 16; v2++)
 			{
-				*(sbyte*)((nint)_this + v2 * 3) = (sbyte)aey((std.o*)p_inFile);
-				*(sbyte*)((nint)_this + v2 * 3 + 1) = (sbyte)aey((std.o*)p_inFile);
-				*(sbyte*)((nint)_this + v2 * 3 + 2) = (sbyte)aey((std.o*)p_inFile);
+				*(sbyte*)((nint)_this + v2 * 3) = (sbyte)IstreamGet((std.o*)p_inFile);
+				*(sbyte*)((nint)_this + v2 * 3 + 1) = (sbyte)IstreamGet((std.o*)p_inFile);
+				*(sbyte*)((nint)_this + v2 * 3 + 2) = (sbyte)IstreamGet((std.o*)p_inFile);
 			}
 
 			for (int v3 = 16; v3 < 256; v3++)
@@ -3443,7 +3443,7 @@ internal partial class Module
 	[System.Runtime.CompilerServices.SpecialName]
 	public static unsafe std.ec* HsviVectorConstructor(std.ec* _this)
 	{
-		aui((std.ed*)_this);
+		HsviVectorValConstructor((std.ed*)_this);
 		return _this;
 	}
 
@@ -3456,7 +3456,7 @@ internal partial class Module
 
 	public static unsafe hsvi* HsviVectorAccess(std.ec* _this)
 	{
-		hsvi* v1 = aum((std.ed*)_this);
+		hsvi* v1 = HsviVectorFront((std.ed*)_this);
 		return v1;
 	}
 
@@ -3555,7 +3555,7 @@ internal partial class Module
 		{
 			if (HsviVectorMaxSize(_this) < _Capacity)
 			{
-				avd(_this);
+				HsviVectorXlen(_this);
 			}
 			else
 			{
@@ -3572,12 +3572,12 @@ internal partial class Module
 
 	public static unsafe void HsviVectorDestroy(std.ed* _this, hsvi* _First, hsvi* _Last)
 	{
-		avo(_First, _Last, (std.ef*)_this);
+		DestroyHsviRange(_First, _Last, (std.ef*)_this);
 	}
 
 	public static unsafe hsvi* HsviVectorUfill(std.ed* _this, hsvi* _Ptr, uint _Count, hsvi* _Val)
 	{
-		avp(_Ptr, _Count, _Val, (std.ef*)_this);
+		UninitializedFillHsvis(_Ptr, _Count, _Val, (std.ef*)_this);
 		nint v1 = (nint)_Ptr + (int)(_Count * 16u);
 		return (hsvi*)v1;
 	}
@@ -3675,7 +3675,7 @@ internal partial class Module
 
 	public static unsafe hsvi* HsviVectorUcopy(std.ed* _this, hsvi* _First, hsvi* _Last, hsvi* _Ptr)
 	{
-		hsvi* v1 = awd(_First, _Last, _Ptr, (std.ef*)_this);
+		hsvi* v1 = CopyHsvis(_First, _Last, _Ptr, (std.ef*)_this);
 		return v1;
 	}
 
@@ -3731,7 +3731,7 @@ internal partial class Module
 
 	public static unsafe void HsviConstruct(std.ef* _Al, hsvi* _Ptr, hsvi* _Val)
 	{
-		awl(_Ptr, _Val);
+		HsviPlacementConstruct(_Ptr, _Val);
 	}
 
 	public static unsafe void HsviDestroy(std.ef* _Al, hsvi* _Ptr)

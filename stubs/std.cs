@@ -67,7 +67,7 @@ namespace std
 	/// <summary>
 	/// The input file stream: an istream, the file buffer from offset 8 and the ios block at
 	/// offset 100. This stand-in keeps the whole file in native memory: data pointer at 8, length
-	/// at 12, read position at 16 (see InFileStreamConstructor).
+	/// at 12, read position at 16 (see InFileStreamOpen).
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 152)] public struct bj { }
 	[StructLayout(LayoutKind.Sequential, Size = 148)] public struct cb { }

@@ -10,7 +10,7 @@ namespace tilesetpal.tests
 		static unsafe palette* NewPalette(int p_seed)
 		{
 			palette* result = (palette*)Module.@new(1024);
-			Module.arj(result);
+			Module.PaletteConstructor(result);
 			for (int index = 0; index < 768; index++)
 				*((byte*)result + index) = (byte)(index * 7 + p_seed);
 			return result;

@@ -12,7 +12,7 @@ namespace tilesetpal_win
 
 			i_palettePanelInterface = new palettepanelinterface();
 			i_palettePanelInterface.palette = (tilesetpal.palette*) Module.@new(1024);
-			Module.arj(i_palettePanelInterface.palette);
+			Module.PaletteConstructor(i_palettePanelInterface.palette);
 			i_sourceBitmap = (tilesetpal.bitmap*) Module.memset(Module.@new(20), 0, 20);
 			i_finalBitmap = (tilesetpal.tilesetbitmap*) Module.memset(Module.@new(24), 0, 24);
 			*(int*) ((byte*) i_finalBitmap + 20) = (int) i_palettePanelInterface.palette;

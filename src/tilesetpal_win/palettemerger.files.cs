@@ -13,10 +13,10 @@ namespace tilesetpal_win
 			InitializeComponent();
 			this.i_leftPaletteInterface = new palettepanelinterface();
 			this.i_leftPaletteInterface.palette = (palette*)Module.@new(1024);
-			Module.arj(this.i_leftPaletteInterface.palette);
+			Module.PaletteConstructor(this.i_leftPaletteInterface.palette);
 			this.i_rightPaletteInterface = new palettepanelinterface();
 			this.i_rightPaletteInterface.palette = (palette*)Module.@new(1024);
-			Module.arj(this.i_rightPaletteInterface.palette);
+			Module.PaletteConstructor(this.i_rightPaletteInterface.palette);
 		}
 
 		/// <summary>
@@ -116,14 +116,14 @@ namespace tilesetpal_win
 		private static unsafe bool load_pcx(string p_path, byte[] p_colors)
 		{
 			paletteloader* loader = Module.PaletteLoaderConstructor((paletteloader*)Module.@new(1024));
-			std.bj* inFile = Module.InFileStreamConstructor((std.bj*)Module.@new(152), p_path);
+			std.bj* inFile = Module.InFileStreamOpen((std.bj*)Module.@new(152), p_path);
 			bool isPalette = Module.FileIsPalette(loader, inFile);
 			if (isPalette)
 			{
 				Module.DoLoadColors(loader, inFile);
 				System.Runtime.InteropServices.Marshal.Copy((IntPtr)loader, p_colors, 0, 768);
 			}
-			Module.InFileStreamDestructor(inFile);
+			Module.InFileStreamClose(inFile);
 			Module.delete(inFile);
 			Module.PaletteLoaderDestructor(loader);
 			Module.delete(loader);
