@@ -357,18 +357,18 @@ internal partial class Module
 		return v1;
 	}
 
-	public static unsafe void StringDestructor(std.d* _this)
+	public static unsafe void StringDestructor(std.@string* _this)
 	{
 		StringTidy(_this, true, 0u);
 	}
 
-	public static unsafe sbyte* StringCStr(std.d* _this)
+	public static unsafe sbyte* StringCStr(std.@string* _this)
 	{
 		sbyte* v1 = StringPtrConst(_this);
 		return v1;
 	}
 
-	public static unsafe uint StringSize(std.d* _this)
+	public static unsafe uint StringSize(std.@string* _this)
 	{
 		int a1 = *(int*)((nint)_this + 20);
 		return (uint)a1;
@@ -378,7 +378,7 @@ internal partial class Module
 	/// Throws if _Roff is past the end of _Right. The count is clamped to the characters that are
 	/// available after _Roff.
 	/// </summary>
-	public static unsafe std.d* StringAssign(std.d* _this, std.d* _Right, uint _Roff, uint _Count)
+	public static unsafe std.@string* StringAssign(std.@string* _this, std.@string* _Right, uint _Roff, uint _Count)
 	{
 		if (StringSize(_Right) < _Roff)
 		{
@@ -412,7 +412,7 @@ internal partial class Module
 	/// offset 4. Below that, they are stored inline at offset 4. When shrinking back to inline
 	/// storage, the first _Newsize characters are copied out before the heap block is released.
 	/// </summary>
-	public static unsafe void StringTidy(std.d* _this, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Built, uint _Newsize)
+	public static unsafe void StringTidy(std.@string* _this, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Built, uint _Newsize)
 	{
 		if (_Built && 16u <= (uint)(*(int*)((nint)_this + 24)))
 		{
@@ -422,7 +422,7 @@ internal partial class Module
 				CharCopy((sbyte*)((nint)_this + 4), v1, _Newsize);
 			}
 
-			CharDeallocate((std.z*)_this, v1, (uint)(*(int*)((nint)_this + 24) + 1));
+			CharDeallocate((std.allocator_char*)_this, v1, (uint)(*(int*)((nint)_this + 24) + 1));
 		}
 
 		*(int*)((nint)_this + 24) = 15;
@@ -433,7 +433,7 @@ internal partial class Module
 	/// Applies the same 16-or-more capacity rule as StringTidy to choose between the heap pointer
 	/// and inline storage.
 	/// </summary>
-	public static unsafe sbyte* StringPtrConst(std.d* _this)
+	public static unsafe sbyte* StringPtrConst(std.@string* _this)
 	{
 		nint v1;
 		if (16u <= (uint)(*(int*)((nint)_this + 24)))
@@ -449,14 +449,14 @@ internal partial class Module
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.af* StringValConstructor(std.af* _this, std.z* _Al)
+	public static unsafe std._String_val* StringValConstructor(std._String_val* _this, std.allocator_char* _Al)
 	{
-		AllocatorConstructor((std.z*)_this, _Al);
+		AllocatorConstructor((std.allocator_char*)_this, _Al);
 		return _this;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.z* AllocatorConstructor(std.z* _this, std.z* _Right)
+	public static unsafe std.allocator_char* AllocatorConstructor(std.allocator_char* _this, std.allocator_char* _Right)
 	{
 		return _this;
 	}
@@ -465,7 +465,7 @@ internal partial class Module
 	/// Throws if _Off is past the end. _Count is clamped, so erasing "to the end" with a large
 	/// count is valid.
 	/// </summary>
-	public static unsafe std.d* StringErase(std.d* _this, uint _Off, uint _Count)
+	public static unsafe std.@string* StringErase(std.@string* _this, uint _Off, uint _Count)
 	{
 		if ((uint)(*(int*)((nint)_this + 20)) < _Off)
 		{
@@ -492,7 +492,7 @@ internal partial class Module
 	/// skip copying when the result would be empty.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool StringGrow(std.d* _this, uint _Newsize, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Trim)
+	public static unsafe bool StringGrow(std.@string* _this, uint _Newsize, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Trim)
 	{
 		if (StringMaxSize(_this) < _Newsize)
 		{
@@ -525,7 +525,7 @@ internal partial class Module
 		return 0u < _Newsize;
 	}
 
-	public static unsafe sbyte* StringPtr(std.d* _this)
+	public static unsafe sbyte* StringPtr(std.@string* _this)
 	{
 		nint v1;
 		if (16u <= (uint)(*(int*)((nint)_this + 24)))
@@ -540,7 +540,7 @@ internal partial class Module
 		return (sbyte*)v1;
 	}
 
-	public static unsafe void CharDeallocate(std.z* _this, sbyte* _Ptr, uint _Count)
+	public static unsafe void CharDeallocate(std.allocator_char* _this, sbyte* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
@@ -548,9 +548,9 @@ internal partial class Module
 	/// <summary>
 	/// One less than the allocator limit, to leave room for the terminating zero.
 	/// </summary>
-	public static unsafe uint StringMaxSize(std.d* _this)
+	public static unsafe uint StringMaxSize(std.@string* _this)
 	{
-		uint v1 = CharAllocatorMaxSize((std.z*)_this);
+		uint v1 = CharAllocatorMaxSize((std.allocator_char*)_this);
 		int v2;
 		if (v1 <= 1u)
 		{
@@ -564,13 +564,13 @@ internal partial class Module
 		return (uint)v2;
 	}
 
-	public static unsafe sbyte* CharAllocate(std.z* _this, uint _Count)
+	public static unsafe sbyte* CharAllocate(std.allocator_char* _this, uint _Count)
 	{
 		sbyte* v1 = AllocateChars(_Count, null);
 		return v1;
 	}
 
-	public static unsafe uint CharAllocatorMaxSize(std.z* _this)
+	public static unsafe uint CharAllocatorMaxSize(std.allocator_char* _this)
 	{
 		uint v1 = uint.MaxValue;
 		uint v2;
@@ -598,14 +598,14 @@ internal partial class Module
 		return v1;
 	}
 
-	public static unsafe std.d* StringAssign(std.d* _this, sbyte* _Ptr)
+	public static unsafe std.@string* StringAssign(std.@string* _this, sbyte* _Ptr)
 	{
-		std.d* v1 = StringAssign(_this, _Ptr, CharLength(_Ptr));
+		std.@string* v1 = StringAssign(_this, _Ptr, CharLength(_Ptr));
 		return v1;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.z* AllocatorConstructor(std.z* _this)
+	public static unsafe std.allocator_char* AllocatorConstructor(std.allocator_char* _this)
 	{
 		return _this;
 	}
@@ -615,7 +615,7 @@ internal partial class Module
 	/// outside.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool StringInside(std.d* _this, sbyte* _Ptr)
+	public static unsafe bool StringInside(std.@string* _this, sbyte* _Ptr)
 	{
 		int v1;
 		if ((nuint)(nint)_Ptr < (nuint)(nint)StringPtr(_this) || (nuint)((nint)StringPtr(_this) + *(int*)((nint)_this + 20)) <= (nuint)(nint)_Ptr)
@@ -710,7 +710,7 @@ internal partial class Module
 	/// positive value is released with free, a negative one with array delete, and zero releases
 	/// nothing.
 	/// </summary>
-	public static unsafe void CtypeTidy(std.j* _this)
+	public static unsafe void CtypeTidy(std.ctype* _this)
 	{
 		if (0 < *(int*)((nint)_this + 20))
 		{
@@ -722,13 +722,13 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe sbyte CtypeToLower(std.j* _this, sbyte _Ch)
+	public static unsafe sbyte CtypeToLower(std.ctype* _this, sbyte _Ch)
 	{
 		sbyte v1 = (sbyte)_Tolower((byte)_Ch, (_Ctypevec*)((nint)_this + 8));
 		return v1;
 	}
 
-	public static unsafe sbyte* CtypeToLower(std.j* _this, sbyte* _First, sbyte* _Last)
+	public static unsafe sbyte* CtypeToLower(std.ctype* _this, sbyte* _First, sbyte* _Last)
 	{
 		for (; (nint)_First != (nint)_Last; _First++)
 		{
@@ -738,13 +738,13 @@ internal partial class Module
 		return _First;
 	}
 
-	public static unsafe sbyte CtypeToUpper(std.j* _this, sbyte _Ch)
+	public static unsafe sbyte CtypeToUpper(std.ctype* _this, sbyte _Ch)
 	{
 		sbyte v1 = (sbyte)_Toupper((byte)_Ch, (_Ctypevec*)((nint)_this + 8));
 		return v1;
 	}
 
-	public static unsafe sbyte* CtypeToUpper(std.j* _this, sbyte* _First, sbyte* _Last)
+	public static unsafe sbyte* CtypeToUpper(std.ctype* _this, sbyte* _First, sbyte* _Last)
 	{
 		for (; (nint)_First != (nint)_Last; _First++)
 		{
@@ -754,25 +754,25 @@ internal partial class Module
 		return _First;
 	}
 
-	public static unsafe sbyte CtypeWiden(std.j* _this, sbyte _Byte)
+	public static unsafe sbyte CtypeWiden(std.ctype* _this, sbyte _Byte)
 	{
 		sbyte v1 = _Byte;
 		return v1;
 	}
 
-	public static unsafe sbyte* CtypeWiden(std.j* _this, sbyte* _First, sbyte* _Last, sbyte* _Dest)
+	public static unsafe sbyte* CtypeWiden(std.ctype* _this, sbyte* _First, sbyte* _Last, sbyte* _Dest)
 	{
 		memcpy(_Dest, _First, (uint)(int)((nint)_Last - (nint)_First));
 		return _Last;
 	}
 
-	public static unsafe sbyte CtypeNarrow(std.j* _this, sbyte _Ch, sbyte _Default)
+	public static unsafe sbyte CtypeNarrow(std.ctype* _this, sbyte _Ch, sbyte _Default)
 	{
 		sbyte v1 = _Ch;
 		return v1;
 	}
 
-	public static unsafe sbyte* CtypeNarrow(std.j* _this, sbyte* _First, sbyte* _Last, sbyte _Default, sbyte* _Dest)
+	public static unsafe sbyte* CtypeNarrow(std.ctype* _this, sbyte* _First, sbyte* _Last, sbyte _Default, sbyte* _Dest)
 	{
 		memcpy(_Dest, _First, (uint)(int)((nint)_Last - (nint)_First));
 		return _Last;
@@ -829,9 +829,9 @@ internal partial class Module
 		return _Newloc;
 	}
 
-	public static unsafe void SentryDestructor(std.o.sentry* _this)
+	public static unsafe void SentryDestructor(std.istream.sentry* _this)
 	{
-		SentryBaseDestructor((std.o._Sentry_base*)_this);
+		SentryBaseDestructor((std.istream._Sentry_base*)_this);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -884,24 +884,24 @@ internal partial class Module
 		return v1 != 0;
 	}
 
-	public static unsafe void InFileStreamVbaseDestructor(std.bj* _this)
+	public static unsafe void InFileStreamVbaseDestructor(std.ifstream* _this)
 	{
-		InFileStreamDestructor((std.bj*)((nint)_this + 100));
-		IosDestructor((std.ad*)((nint)_this + 100));
+		InFileStreamDestructor((std.ifstream*)((nint)_this + 100));
+		IosDestructor((std.ios*)((nint)_this + 100));
 	}
 
 	public static unsafe tilesetpal.bitmap.error* BitmapErrorAssign(tilesetpal.bitmap.error* _this, tilesetpal.bitmap.error* _Right)
 	{
 		*(int*)_this = *(int*)_Right;
-		StringAssignOperator((std.d*)((nint)_this + 4), (std.d*)((nint)_Right + 4));
-		StringAssignOperator((std.d*)((nint)_this + 32), (std.d*)((nint)_Right + 32));
+		StringAssignOperator((std.@string*)((nint)_this + 4), (std.@string*)((nint)_Right + 4));
+		StringAssignOperator((std.@string*)((nint)_this + 32), (std.@string*)((nint)_Right + 32));
 		return _this;
 	}
 
-	public static unsafe void OutFileStreamVbaseDestructor(std.cb* _this)
+	public static unsafe void OutFileStreamVbaseDestructor(std.ofstream* _this)
 	{
-		OutFileStreamDestructor((std.cb*)((nint)_this + 96));
-		IosDestructor((std.ad*)((nint)_this + 96));
+		OutFileStreamDestructor((std.ofstream*)((nint)_this + 96));
+		IosDestructor((std.ios*)((nint)_this + 96));
 	}
 
 	/// <summary>
@@ -969,19 +969,19 @@ internal partial class Module
 		return (tagRGBQUAD*)v1;
 	}
 
-	public static unsafe std.d* StringAssignOperator(std.d* _this, std.d* _Right)
+	public static unsafe std.@string* StringAssignOperator(std.@string* _this, std.@string* _Right)
 	{
-		std.d* v1 = StringAssign(_this, _Right);
+		std.@string* v1 = StringAssign(_this, _Right);
 		return v1;
 	}
 
-	public static unsafe std.d* StringAppendOperator(std.d* _this, sbyte* _Ptr)
+	public static unsafe std.@string* StringAppendOperator(std.@string* _this, sbyte* _Ptr)
 	{
-		std.d* v1 = StringAppend(_this, _Ptr);
+		std.@string* v1 = StringAppend(_this, _Ptr);
 		return v1;
 	}
 
-	public static unsafe void IosSetstate(std.ad* _this, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except)
+	public static unsafe void IosSetstate(std.ios* _this, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except)
 	{
 		if (_State != 0)
 		{
@@ -989,67 +989,67 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe std.ae* IosRdbuf(std.ad* _this)
+	public static unsafe std.streambuf* IosRdbuf(std.ios* _this)
 	{
 		int v1 = *(int*)((nint)_this + 40);
-		return (std.ae*)v1;
+		return (std.streambuf*)v1;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool SentryOk(std.o.sentry* _this)
+	public static unsafe bool SentryOk(std.istream.sentry* _this)
 	{
 		byte v1 = *(byte*)((nint)_this + 4);
 		return v1 != 0;
 	}
 
-	public static unsafe int StreambufOverflow(std.ae* _this, int _Meta)
+	public static unsafe int StreambufOverflow(std.streambuf* _this, int _Meta)
 	{
 		int v1 = Eof();
 		return v1;
 	}
 
-	public static unsafe int StreambufPbackfail(std.ae* _this, int _Meta)
+	public static unsafe int StreambufPbackfail(std.streambuf* _this, int _Meta)
 	{
 		int v1 = Eof();
 		return v1;
 	}
 
-	public static unsafe int StreambufShowmanyc(std.ae* _this)
+	public static unsafe int StreambufShowmanyc(std.streambuf* _this)
 	{
 		int v1 = 0;
 		return v1;
 	}
 
-	public static unsafe int StreambufUnderflow(std.ae* _this)
+	public static unsafe int StreambufUnderflow(std.streambuf* _this)
 	{
 		int v1 = Eof();
 		return v1;
 	}
 
-	public static unsafe std.ac* StreambufSeekoff(std.ae* _this, std.ac* _Result, int _Off, int _Way, int _Which)
+	public static unsafe std.streampos* StreambufSeekoff(std.streambuf* _this, std.streampos* _Result, int _Off, int _Way, int _Which)
 	{
 		FposConstructor(_Result, _BADOFF);
 		return _Result;
 	}
 
-	public static unsafe std.ac* StreambufSeekpos(std.ae* _this, std.ac* _Result, std.ac _Pos, int _Which)
+	public static unsafe std.streampos* StreambufSeekpos(std.streambuf* _this, std.streampos* _Result, std.streampos _Pos, int _Which)
 	{
 		FposConstructor(_Result, _BADOFF);
 		return _Result;
 	}
 
-	public static unsafe std.ae* StreambufSetbuf(std.ae* _this, sbyte* _Buffer, int _Count)
+	public static unsafe std.streambuf* StreambufSetbuf(std.streambuf* _this, sbyte* _Buffer, int _Count)
 	{
 		return _this;
 	}
 
-	public static unsafe int StreambufSync(std.ae* _this)
+	public static unsafe int StreambufSync(std.streambuf* _this)
 	{
 		int v1 = 0;
 		return v1;
 	}
 
-	public static unsafe void StreambufImbue(std.ae* _this, std.locale* _Newlocale)
+	public static unsafe void StreambufImbue(std.streambuf* _this, std.locale* _Newlocale)
 	{
 	}
 
@@ -1057,7 +1057,7 @@ internal partial class Module
 	/// Fails when no file is open or setvbuf reports an error. A null buffer with a count of 0
 	/// selects a separate buffering mode.
 	/// </summary>
-	public static unsafe std.ae* FilebufSetbuf(std.cg* _this, sbyte* _Buffer, int _Count)
+	public static unsafe std.streambuf* FilebufSetbuf(std.filebuf* _this, sbyte* _Buffer, int _Count)
 	{
 		if (*(int*)((nint)_this + 88) != 0)
 		{
@@ -1073,19 +1073,19 @@ internal partial class Module
 
 			if (setvbuf((_iobuf*)*(int*)((nint)_this + 88), _Buffer, v2, (uint)_Count) == 0)
 			{
-				return (std.ae*)_this;
+				return (std.streambuf*)_this;
 			}
 		}
 
 		return null;
 	}
 
-	public static unsafe void FilebufInitcvt(std.cg* _this, std.locale* _Loc)
+	public static unsafe void FilebufInitcvt(std.filebuf* _this, std.locale* _Loc)
 	{
 		FilebufInitcvt(_this, UseCodecvtFacet(_Loc));
 	}
 
-	public static unsafe int FposToOffset(std.ac* _this)
+	public static unsafe int FposToOffset(std.streampos* _this)
 	{
 		// The offset combines the stored offset with the low 32 bits of the file position, so
 		// positions beyond the int range are truncated.
@@ -1104,7 +1104,7 @@ internal partial class Module
 		return _this;
 	}
 
-	public static unsafe void* StringDeletingDestructor(std.d* _this, uint _Flags)
+	public static unsafe void* StringDeletingDestructor(std.@string* _this, uint _Flags)
 	{
 		StringDestructor(_this);
 		if ((_Flags & 1u) != 0u)
@@ -1115,28 +1115,28 @@ internal partial class Module
 		return _this;
 	}
 
-	public static unsafe void OstreamVbaseDestructor(std.m* _this)
+	public static unsafe void OstreamVbaseDestructor(std.ostream* _this)
 	{
-		OstreamDestructor((std.m*)((nint)_this + 4));
-		IosDestructor((std.ad*)((nint)_this + 4));
+		OstreamDestructor((std.ostream*)((nint)_this + 4));
+		IosDestructor((std.ios*)((nint)_this + 4));
 	}
 
-	public static unsafe void IstreamVbaseDestructor(std.o* _this)
+	public static unsafe void IstreamVbaseDestructor(std.istream* _this)
 	{
-		IstreamDestructor((std.o*)((nint)_this + 8));
-		IosDestructor((std.ad*)((nint)_this + 8));
+		IstreamDestructor((std.istream*)((nint)_this + 8));
+		IosDestructor((std.ios*)((nint)_this + 8));
 	}
 
-	public static unsafe std.d* StringAppend(std.d* _this, sbyte* _Ptr)
+	public static unsafe std.@string* StringAppend(std.@string* _this, sbyte* _Ptr)
 	{
-		std.d* v1 = StringAppend(_this, _Ptr, CharLength(_Ptr));
+		std.@string* v1 = StringAppend(_this, _Ptr, CharLength(_Ptr));
 		return v1;
 	}
 
 	/// <summary>
 	/// The guard rejects appends that would reach the size limit, before any growth takes place.
 	/// </summary>
-	public static unsafe std.d* StringAppend(std.d* _this, uint _Count, sbyte _Ch)
+	public static unsafe std.@string* StringAppend(std.@string* _this, uint _Count, sbyte _Ch)
 	{
 		if ((uint)((int)npos - *(int*)((nint)_this + 20)) <= _Count)
 		{
@@ -1156,19 +1156,19 @@ internal partial class Module
 		return _this;
 	}
 
-	public static unsafe std.d* StringAssign(std.d* _this, std.d* _Right)
+	public static unsafe std.@string* StringAssign(std.@string* _this, std.@string* _Right)
 	{
-		std.d* v1 = StringAssign(_this, _Right, 0u, npos);
+		std.@string* v1 = StringAssign(_this, _Right, 0u, npos);
 		return v1;
 	}
 
-	public static unsafe std.d.iterator* StringBegin(std.d* _this, std.d.iterator* _Result)
+	public static unsafe std.@string.iterator* StringBegin(std.@string* _this, std.@string.iterator* _Result)
 	{
 		StringIteratorConstructor(_Result, StringPtr(_this));
 		return _Result;
 	}
 
-	public static unsafe sbyte* StringAt(std.d* _this, uint _Off)
+	public static unsafe sbyte* StringAt(std.@string* _this, uint _Off)
 	{
 		nint v1 = (nint)StringPtr(_this) + (int)_Off;
 		return (sbyte*)v1;
@@ -1177,7 +1177,7 @@ internal partial class Module
 	/// <summary>
 	/// A stream without a buffer always keeps bit 4 set, whatever state is requested.
 	/// </summary>
-	public static unsafe void IosClear(std.ad* _this, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except)
+	public static unsafe void IosClear(std.ios* _this, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except)
 	{
 		int v1;
 		if (*(int*)((nint)_this + 40) == 0)
@@ -1192,13 +1192,13 @@ internal partial class Module
 		IosBaseClear((std.ios_base*)_this, v1, _Except);
 	}
 
-	public static unsafe void StreambufLock(std.ae* _this)
+	public static unsafe void StreambufLock(std.streambuf* _this)
 	{
 		MutexLock((std._Mutex*)((nint)_this + 4));
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.ac* FposConstructor(std.ac* _this, int _Off)
+	public static unsafe std.streampos* FposConstructor(std.streampos* _this, int _Off)
 	{
 		*(int*)_this = _Off;
 		*(long*)((nint)_this + 8) = _Fpz;
@@ -1207,7 +1207,7 @@ internal partial class Module
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.ac* FposConstructor(std.ac* _this, int _State, long _Fileposition)
+	public static unsafe std.streampos* FposConstructor(std.streampos* _this, int _State, long _Fileposition)
 	{
 		*(int*)_this = 0;
 		*(long*)((nint)_this + 8) = _Fileposition;
@@ -1215,26 +1215,26 @@ internal partial class Module
 		return _this;
 	}
 
-	public static unsafe int FposState(std.ac* _this)
+	public static unsafe int FposState(std.streampos* _this)
 	{
 		int v1 = *(int*)((nint)_this + 16);
 		return v1;
 	}
 
-	public static unsafe long FposSeekpos(std.ac* _this)
+	public static unsafe long FposSeekpos(std.streampos* _this)
 	{
 		long v1 = *(long*)((nint)_this + 8);
 		return v1;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool OstreamSentryOk(std.m.sentry* _this)
+	public static unsafe bool OstreamSentryOk(std.ostream.sentry* _this)
 	{
 		byte v1 = *(byte*)((nint)_this + 4);
 		return v1 != 0;
 	}
 
-	public static unsafe int CodecvtOut(std.ch* _this, int* _State, sbyte* _First1, sbyte* _Last1, sbyte** _Mid1, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2)
+	public static unsafe int CodecvtOut(std.codecvt* _this, int* _State, sbyte* _First1, sbyte* _Last1, sbyte** _Mid1, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2)
 	{
 		*_Mid1 = _First1;
 		*_Mid2 = _First2;
@@ -1242,7 +1242,7 @@ internal partial class Module
 		return v1;
 	}
 
-	public static unsafe int CodecvtIn(std.ch* _this, int* _State, sbyte* _First1, sbyte* _Last1, sbyte** _Mid1, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2)
+	public static unsafe int CodecvtIn(std.codecvt* _this, int* _State, sbyte* _First1, sbyte* _Last1, sbyte** _Mid1, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2)
 	{
 		*_Mid1 = _First1;
 		*_Mid2 = _First2;
@@ -1250,13 +1250,13 @@ internal partial class Module
 		return v1;
 	}
 
-	public static unsafe int CodecvtUnshift(std.ch* _this, int* _State, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2)
+	public static unsafe int CodecvtUnshift(std.codecvt* _this, int* _State, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2)
 	{
 		int v1 = 3;
 		return v1;
 	}
 
-	public static unsafe int CodecvtLength(std.ch* _this, int* _State, sbyte* _First1, sbyte* _Last1, uint _Count)
+	public static unsafe int CodecvtLength(std.codecvt* _this, int* _State, sbyte* _First1, sbyte* _Last1, uint _Count)
 	{
 		nint v1;
 		if (!(_Count >= (nuint)((nint)_Last1 - (nint)_First1)))
@@ -1271,16 +1271,16 @@ internal partial class Module
 		return (int)v1;
 	}
 
-	public static unsafe sbyte* StringIteratorGet(std.d.iterator* _this)
+	public static unsafe sbyte* StringIteratorGet(std.@string.iterator* _this)
 	{
-		sbyte* v1 = StringConstIteratorGet((std.d.const_iterator*)_this);
+		sbyte* v1 = StringConstIteratorGet((std.@string.const_iterator*)_this);
 		return v1;
 	}
 
 	/// <summary>
 	/// A count equal to the sentinel is refused as a length error, not treated as "all".
 	/// </summary>
-	public static unsafe std.d* StringAssign(std.d* _this, uint _Count, sbyte _Ch)
+	public static unsafe std.@string* StringAssign(std.@string* _this, uint _Count, sbyte _Ch)
 	{
 		if (_Count == npos)
 		{
@@ -1296,17 +1296,17 @@ internal partial class Module
 		return _this;
 	}
 
-	public static unsafe std.m* IosTie(std.ad* _this)
+	public static unsafe std.ostream* IosTie(std.ios* _this)
 	{
 		int v1 = *(int*)((nint)_this + 44);
-		return (std.m*)v1;
+		return (std.ostream*)v1;
 	}
 
 	/// <summary>
 	/// Bit 4 is set when no buffer is attached. Only standard streams are registered; the field at
 	/// offset 4 is zeroed for the others.
 	/// </summary>
-	public static unsafe void IosInit(std.ad* _this, std.ae* _Strbuf, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Isstd)
+	public static unsafe void IosInit(std.ios* _this, std.streambuf* _Strbuf, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Isstd)
 	{
 		IosBaseInit((std.ios_base*)_this);
 		*(int*)((nint)_this + 40) = (int)_Strbuf;
@@ -1327,13 +1327,13 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe std.locale* StreambufGetloc(std.ae* _this, std.locale* _Newloc)
+	public static unsafe std.locale* StreambufGetloc(std.streambuf* _this, std.locale* _Newloc)
 	{
 		LocaleConstructor(_Newloc, (std.locale*)*(int*)((nint)_this + 56));
 		return _Newloc;
 	}
 
-	public static unsafe void StreambufUnlock(std.ae* _this)
+	public static unsafe void StreambufUnlock(std.streambuf* _this)
 	{
 		MutexUnlock((std._Mutex*)((nint)_this + 4));
 	}
@@ -1342,7 +1342,7 @@ internal partial class Module
 	/// Each buffer pointer is aimed at a slot inside the object. FilebufInit later aims these
 	/// pointers into the file's own fields.
 	/// </summary>
-	public static unsafe void StreambufInit(std.ae* _this)
+	public static unsafe void StreambufInit(std.streambuf* _this)
 	{
 		*(int*)((nint)_this + 16) = (int)((nint)_this + 8);
 		*(int*)((nint)_this + 20) = (int)((nint)_this + 12);
@@ -1358,17 +1358,17 @@ internal partial class Module
 	/// The file pointer is stored after the buffer pointers have been set up. When there is no
 	/// file, the internal slots stay in use.
 	/// </summary>
-	public static unsafe void FilebufInit(std.cg* _this, _iobuf* _File, int _Which)
+	public static unsafe void FilebufInit(std.filebuf* _this, _iobuf* _File, int _Which)
 	{
 		*(bool*)((nint)_this + 84) = _Which == 1;
 		*(sbyte*)((nint)_this + 76) = 0;
-		StreambufInit((std.ae*)_this);
+		StreambufInit((std.streambuf*)_this);
 		if (_File != null)
 		{
 			sbyte** v1 = (sbyte**)((nint)_File + 8);
 			sbyte** v2 = (sbyte**)_File;
 			int* v3 = (int*)((nint)_File + 4);
-			StreambufInit((std.ae*)_this, v1, v2, v3, v1, v2, v3);
+			StreambufInit((std.streambuf*)_this, v1, v2, v3, v1, v2, v3);
 		}
 
 		*(int*)((nint)_this + 88) = (int)_File;
@@ -1377,16 +1377,16 @@ internal partial class Module
 		*(int*)((nint)_this + 60) = 0;
 	}
 
-	public static unsafe sbyte* StringConstIteratorGet(std.d.const_iterator* _this)
+	public static unsafe sbyte* StringConstIteratorGet(std.@string.const_iterator* _this)
 	{
 		int v1 = *(int*)_this;
 		return (sbyte*)v1;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.d.iterator* StringIteratorConstructor(std.d.iterator* _this, sbyte* _Ptr)
+	public static unsafe std.@string.iterator* StringIteratorConstructor(std.@string.iterator* _this, sbyte* _Ptr)
 	{
-		StringConstIteratorConstructor((std.d.const_iterator*)_this, _Ptr);
+		StringConstIteratorConstructor((std.@string.const_iterator*)_this, _Ptr);
 		return _this;
 	}
 
@@ -1394,7 +1394,7 @@ internal partial class Module
 	/// The source offset is checked and clamped first. The length check then uses the clamped
 	/// count.
 	/// </summary>
-	public static unsafe std.d* StringAppend(std.d* _this, std.d* _Right, uint _Roff, uint _Count)
+	public static unsafe std.@string* StringAppend(std.@string* _this, std.@string* _Right, uint _Roff, uint _Count)
 	{
 		if (StringSize(_Right) < _Roff)
 		{
@@ -1425,7 +1425,7 @@ internal partial class Module
 		return _this;
 	}
 
-	public static unsafe void StreambufInit(std.ae* _this, sbyte** _Gf, sbyte** _Gn, int* _Gc, sbyte** _Pf, sbyte** _Pn, int* _Pc)
+	public static unsafe void StreambufInit(std.streambuf* _this, sbyte** _Gf, sbyte** _Gn, int* _Gc, sbyte** _Pf, sbyte** _Pn, int* _Pc)
 	{
 		*(int*)((nint)_this + 16) = (int)_Gf;
 		*(int*)((nint)_this + 20) = (int)_Pf;
@@ -1436,25 +1436,25 @@ internal partial class Module
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.d.const_iterator* StringConstIteratorConstructor(std.d.const_iterator* _this, sbyte* _Ptr)
+	public static unsafe std.@string.const_iterator* StringConstIteratorConstructor(std.@string.const_iterator* _this, sbyte* _Ptr)
 	{
 		*(int*)_this = (int)_Ptr;
 		return _this;
 	}
 
-	public static unsafe std.d* StringAppendOperator(std.d* _this, std.d* _Right)
+	public static unsafe std.@string* StringAppendOperator(std.@string* _this, std.@string* _Right)
 	{
-		std.d* v1 = StringAppend(_this, _Right);
+		std.@string* v1 = StringAppend(_this, _Right);
 		return v1;
 	}
 
-	public static unsafe std.d* StringAppend(std.d* _this, std.d* _Right)
+	public static unsafe std.@string* StringAppend(std.@string* _this, std.@string* _Right)
 	{
-		std.d* v1 = StringAppend(_this, _Right, 0u, uint.MaxValue);
+		std.@string* v1 = StringAppend(_this, _Right, 0u, uint.MaxValue);
 		return v1;
 	}
 
-	public static unsafe void CodecvtInit(std.ch* _this, std._Locinfo* _Lobj)
+	public static unsafe void CodecvtInit(std.codecvt* _this, std._Locinfo* _Lobj)
 	{
 	}
 
@@ -1812,7 +1812,7 @@ internal partial class Module
 
 	public static unsafe sbyte* LogicErrorWhat(std.logic_error* _this)
 	{
-		sbyte* v1 = StringCStr((std.d*)((nint)_this + 12));
+		sbyte* v1 = StringCStr((std.@string*)((nint)_this + 12));
 		return v1;
 	}
 
@@ -1826,9 +1826,9 @@ internal partial class Module
 	{
 	}
 
-	public static unsafe void NodePtrVectorDestructor(std.co* _this)
+	public static unsafe void NodePtrVectorDestructor(std.stack_colornode_ptr* _this)
 	{
-		NodePtrVectorValDestructor((std.cp*)_this);
+		NodePtrVectorValDestructor((std.vector_colornode_ptr*)_this);
 	}
 
 	/// <summary>
@@ -1884,24 +1884,24 @@ internal partial class Module
 		return _this;
 	}
 
-	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrVectorAccess(std.co* _this)
+	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrVectorAccess(std.stack_colornode_ptr* _this)
 	{
-		tilesetpal.colorsubdivision.colornode** v1 = NodePtrVectorBack((std.cp*)_this);
+		tilesetpal.colorsubdivision.colornode** v1 = NodePtrVectorBack((std.vector_colornode_ptr*)_this);
 		return v1;
 	}
 
-	public static unsafe void NodePtrVectorValDestructor(std.cp* _this)
+	public static unsafe void NodePtrVectorValDestructor(std.vector_colornode_ptr* _this)
 	{
 		NodePtrVectorTidy(_this);
 	}
 
-	public static unsafe std.cp.iterator* NodePtrVectorBegin(std.cp* _this, std.cp.iterator* _Result)
+	public static unsafe std.vector_colornode_ptr.iterator* NodePtrVectorBegin(std.vector_colornode_ptr* _this, std.vector_colornode_ptr.iterator* _Result)
 	{
 		NodePtrIteratorConstructor(_Result, (tilesetpal.colorsubdivision.colornode**)*(int*)((nint)_this + 4));
 		return _Result;
 	}
 
-	public static unsafe std.cp.iterator* NodePtrVectorEnd(std.cp* _this, std.cp.iterator* _Result)
+	public static unsafe std.vector_colornode_ptr.iterator* NodePtrVectorEnd(std.vector_colornode_ptr* _this, std.vector_colornode_ptr.iterator* _Result)
 	{
 		NodePtrIteratorConstructor(_Result, (tilesetpal.colorsubdivision.colornode**)*(int*)((nint)_this + 8));
 		return _Result;
@@ -1910,7 +1910,7 @@ internal partial class Module
 	/// <summary>
 	/// Popping an empty vector does nothing.
 	/// </summary>
-	public static unsafe void NodePtrVectorPopBack(std.cp* _this)
+	public static unsafe void NodePtrVectorPopBack(std.vector_colornode_ptr* _this)
 	{
 		if (!NodePtrVectorEmpty(_this))
 		{
@@ -1923,12 +1923,12 @@ internal partial class Module
 	/// Frees the block and always leaves all three pointers null, so size and capacity read 0
 	/// afterwards.
 	/// </summary>
-	public static unsafe void NodePtrVectorTidy(std.cp* _this)
+	public static unsafe void NodePtrVectorTidy(std.vector_colornode_ptr* _this)
 	{
 		if (*(int*)((nint)_this + 4) != 0)
 		{
 			NodePtrVectorDestroy(_this, (tilesetpal.colorsubdivision.colornode**)*(int*)((nint)_this + 4), (tilesetpal.colorsubdivision.colornode**)*(int*)((nint)_this + 8));
-			NodePtrDeallocate((std.cq*)_this, (tilesetpal.colorsubdivision.colornode**)*(int*)((nint)_this + 4), (uint)(*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4) >> 2));
+			NodePtrDeallocate((std.allocator_colornode_ptr*)_this, (tilesetpal.colorsubdivision.colornode**)*(int*)((nint)_this + 4), (uint)(*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4) >> 2));
 		}
 
 		*(int*)((nint)_this + 4) = 0;
@@ -1936,7 +1936,7 @@ internal partial class Module
 		*(int*)((nint)_this + 12) = 0;
 	}
 
-	public static unsafe uint NodePtrVectorCapacity(std.cp* _this)
+	public static unsafe uint NodePtrVectorCapacity(std.vector_colornode_ptr* _this)
 	{
 		int v1;
 		if (*(int*)((nint)_this + 4) == 0)
@@ -1951,7 +1951,7 @@ internal partial class Module
 		return (uint)v1;
 	}
 
-	public static unsafe uint NodePtrVectorSize(std.cp* _this)
+	public static unsafe uint NodePtrVectorSize(std.vector_colornode_ptr* _this)
 	{
 		int v1;
 		if (*(int*)((nint)_this + 4) == 0)
@@ -1967,7 +1967,7 @@ internal partial class Module
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool NodePtrVectorEmpty(std.cp* _this)
+	public static unsafe bool NodePtrVectorEmpty(std.vector_colornode_ptr* _this)
 	{
 		return NodePtrVectorSize(_this) == 0u;
 	}
@@ -1977,7 +1977,7 @@ internal partial class Module
 	/// empty vector. Capacity 0 returns false and allocates nothing.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool NodePtrVectorBuy(std.cp* _this, uint _Capacity)
+	public static unsafe bool NodePtrVectorBuy(std.vector_colornode_ptr* _this, uint _Capacity)
 	{
 		*(int*)((nint)_this + 4) = 0;
 		*(int*)((nint)_this + 8) = 0;
@@ -1995,7 +1995,7 @@ internal partial class Module
 			}
 			else
 			{
-				*(int*)((nint)_this + 4) = (int)NodePtrAllocate((std.cq*)_this, _Capacity);
+				*(int*)((nint)_this + 4) = (int)NodePtrAllocate((std.allocator_colornode_ptr*)_this, _Capacity);
 				*(int*)((nint)_this + 8) = *(int*)((nint)_this + 4);
 				*(int*)((nint)_this + 12) = *(int*)((nint)_this + 4) + (int)_Capacity * 4;
 			}
@@ -2006,75 +2006,75 @@ internal partial class Module
 		return v1 != 0;
 	}
 
-	public static unsafe void NodePtrVectorDestroy(std.cp* _this, tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last)
+	public static unsafe void NodePtrVectorDestroy(std.vector_colornode_ptr* _this, tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last)
 	{
-		DestroyNodePtrRange(_First, _Last, (std.cq*)_this);
+		DestroyNodePtrRange(_First, _Last, (std.allocator_colornode_ptr*)_this);
 	}
 
-	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrVectorUfill(std.cp* _this, tilesetpal.colorsubdivision.colornode** _Ptr, uint _Count, tilesetpal.colorsubdivision.colornode** _Val)
+	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrVectorUfill(std.vector_colornode_ptr* _this, tilesetpal.colorsubdivision.colornode** _Ptr, uint _Count, tilesetpal.colorsubdivision.colornode** _Val)
 	{
-		UninitializedFillNodePtrs(_Ptr, _Count, _Val, (std.cq*)_this);
+		UninitializedFillNodePtrs(_Ptr, _Count, _Val, (std.allocator_colornode_ptr*)_this);
 		nint v1 = (nint)_Ptr + (int)(_Count * 4u);
 		return (tilesetpal.colorsubdivision.colornode**)v1;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.cr* NodePtrSimpleAllocConstructor(std.cr* _this, std.cq* _Al)
+	public static unsafe std._Vector_val_colornode_ptr* NodePtrSimpleAllocConstructor(std._Vector_val_colornode_ptr* _this, std.allocator_colornode_ptr* _Al)
 	{
-		NodePtrAllocatorConstructor((std.cq*)_this, _Al);
+		NodePtrAllocatorConstructor((std.allocator_colornode_ptr*)_this, _Al);
 		return _this;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.cq* NodePtrAllocatorConstructor(std.cq* _this)
+	public static unsafe std.allocator_colornode_ptr* NodePtrAllocatorConstructor(std.allocator_colornode_ptr* _this)
 	{
 		return _this;
 	}
 
-	public static unsafe void NodePtrDeallocate(std.cq* _this, tilesetpal.colorsubdivision.colornode** _Ptr, uint _Count)
+	public static unsafe void NodePtrDeallocate(std.allocator_colornode_ptr* _this, tilesetpal.colorsubdivision.colornode** _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.cp.iterator* NodePtrIteratorConstructor(std.cp.iterator* _this, tilesetpal.colorsubdivision.colornode** _Ptr)
+	public static unsafe std.vector_colornode_ptr.iterator* NodePtrIteratorConstructor(std.vector_colornode_ptr.iterator* _this, tilesetpal.colorsubdivision.colornode** _Ptr)
 	{
-		NodePtrConstIteratorConstructor((std.cp.const_iterator*)_this, _Ptr);
+		NodePtrConstIteratorConstructor((std.vector_colornode_ptr.const_iterator*)_this, _Ptr);
 		return _this;
 	}
 
-	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrIteratorDeref(std.cp.iterator* _this)
+	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrIteratorDeref(std.vector_colornode_ptr.iterator* _this)
 	{
-		tilesetpal.colorsubdivision.colornode** v1 = NodePtrConstIteratorDeref((std.cp.const_iterator*)_this);
+		tilesetpal.colorsubdivision.colornode** v1 = NodePtrConstIteratorDeref((std.vector_colornode_ptr.const_iterator*)_this);
 		return v1;
 	}
 
-	public static unsafe uint NodePtrVectorMaxSize(std.cp* _this)
+	public static unsafe uint NodePtrVectorMaxSize(std.vector_colornode_ptr* _this)
 	{
-		uint v1 = NodePtrAllocatorMaxSize((std.cq*)_this);
+		uint v1 = NodePtrAllocatorMaxSize((std.allocator_colornode_ptr*)_this);
 		return v1;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.cq* NodePtrAllocatorConstructor(std.cq* _this, std.cq* _Right)
+	public static unsafe std.allocator_colornode_ptr* NodePtrAllocatorConstructor(std.allocator_colornode_ptr* _this, std.allocator_colornode_ptr* _Right)
 	{
 		return _this;
 	}
 
-	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrAllocate(std.cq* _this, uint _Count)
+	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrAllocate(std.allocator_colornode_ptr* _this, uint _Count)
 	{
 		tilesetpal.colorsubdivision.colornode** v1 = AllocateNodePtrs(_Count, null);
 		return v1;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.cp.const_iterator* NodePtrConstIteratorConstructor(std.cp.const_iterator* _this, tilesetpal.colorsubdivision.colornode** _Ptr)
+	public static unsafe std.vector_colornode_ptr.const_iterator* NodePtrConstIteratorConstructor(std.vector_colornode_ptr.const_iterator* _this, tilesetpal.colorsubdivision.colornode** _Ptr)
 	{
 		*(int*)_this = (int)_Ptr;
 		return _this;
 	}
 
-	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrConstIteratorDeref(std.cp.const_iterator* _this)
+	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrConstIteratorDeref(std.vector_colornode_ptr.const_iterator* _this)
 	{
 		int v1 = *(int*)_this;
 		return (tilesetpal.colorsubdivision.colornode**)v1;
@@ -2084,7 +2084,7 @@ internal partial class Module
 	/// The limit is the largest count whose byte size, count * 4, still fits in 32 bits.
 	/// AllocateNodePtrs multiplies without its own check.
 	/// </summary>
-	public static unsafe uint NodePtrAllocatorMaxSize(std.cq* _this)
+	public static unsafe uint NodePtrAllocatorMaxSize(std.allocator_colornode_ptr* _this)
 	{
 		uint v1 = 1073741823u;
 		uint v2;
@@ -2100,33 +2100,33 @@ internal partial class Module
 		return v2;
 	}
 
-	public static unsafe std.cp.iterator* NodePtrIteratorAdd(std.cp.iterator* _this, int _Off)
+	public static unsafe std.vector_colornode_ptr.iterator* NodePtrIteratorAdd(std.vector_colornode_ptr.iterator* _this, int _Off)
 	{
 		*(int*)_this = *(int*)_this + _Off * 4;
 		return _this;
 	}
 
-	public static unsafe int NodePtrIteratorDifference(std.cp.const_iterator* _this, std.cp.const_iterator* _Right)
+	public static unsafe int NodePtrIteratorDifference(std.vector_colornode_ptr.const_iterator* _this, std.vector_colornode_ptr.const_iterator* _Right)
 	{
 		int v1 = *(int*)_this - *(int*)_Right >> 2;
 		return v1;
 	}
 
-	public static unsafe void DestroyNodePtrRange(tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last, std.cq* _Al)
+	public static unsafe void DestroyNodePtrRange(tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last, std.allocator_colornode_ptr* _Al)
 	{
 		std._Scalar_ptr_iterator_tag v1 = NodePtrCategory(_First, _Last);
 		DestroyNodePtrRange(_First, _Last, _Al, v1);
 	}
 
-	public static unsafe void UninitializedFillNodePtrs(tilesetpal.colorsubdivision.colornode** _First, uint _Count, tilesetpal.colorsubdivision.colornode** _Val, std.cq* _Al)
+	public static unsafe void UninitializedFillNodePtrs(tilesetpal.colorsubdivision.colornode** _First, uint _Count, tilesetpal.colorsubdivision.colornode** _Val, std.allocator_colornode_ptr* _Al)
 	{
 		std._Scalar_ptr_iterator_tag v1 = NodePtrCategory(_First, _First);
 		UninitializedFillNodePtrs(_First, _Count, _Val, _Al, v1);
 	}
 
-	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrVectorUcopy(std.cp* _this, tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last, tilesetpal.colorsubdivision.colornode** _Ptr)
+	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrVectorUcopy(std.vector_colornode_ptr* _this, tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last, tilesetpal.colorsubdivision.colornode** _Ptr)
 	{
-		tilesetpal.colorsubdivision.colornode** v1 = CopyNodePtrs(_First, _Last, _Ptr, (std.cq*)_this);
+		tilesetpal.colorsubdivision.colornode** v1 = CopyNodePtrs(_First, _Last, _Ptr, (std.allocator_colornode_ptr*)_this);
 		return v1;
 	}
 
@@ -2153,30 +2153,30 @@ internal partial class Module
 		return (tilesetpal.colorsubdivision.colornode**)v1;
 	}
 
-	public static unsafe std.cp.iterator* NodePtrIteratorDecrement(std.cp.iterator* _this)
+	public static unsafe std.vector_colornode_ptr.iterator* NodePtrIteratorDecrement(std.vector_colornode_ptr.iterator* _this)
 	{
 		*(int*)_this = *(int*)_this - 4;
 		return _this;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool NodePtrIteratorNotEquals(std.cp.const_iterator* _this, std.cp.const_iterator* _Right)
+	public static unsafe bool NodePtrIteratorNotEquals(std.vector_colornode_ptr.const_iterator* _this, std.vector_colornode_ptr.const_iterator* _Right)
 	{
 		return !NodePtrIteratorEquals(_this, _Right);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool NodePtrIteratorEquals(std.cp.const_iterator* _this, std.cp.const_iterator* _Right)
+	public static unsafe bool NodePtrIteratorEquals(std.vector_colornode_ptr.const_iterator* _this, std.vector_colornode_ptr.const_iterator* _Right)
 	{
 		return *(int*)_this == *(int*)_Right;
 	}
 
-	public static unsafe int* NodePtrIteratorPtrCat(std.cp.iterator _Iter)
+	public static unsafe int* NodePtrIteratorPtrCat(std.vector_colornode_ptr.iterator _Iter)
 	{
 		return null;
 	}
 
-	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrIteratorValType(std.cp.iterator _Iter)
+	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrIteratorValType(std.vector_colornode_ptr.iterator _Iter)
 	{
 		return null;
 	}
@@ -2187,16 +2187,16 @@ internal partial class Module
 		return v1;
 	}
 
-	public static unsafe void DestroyNodePtrRange(tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last, std.cq* _Al, std._Scalar_ptr_iterator_tag _Cat)
+	public static unsafe void DestroyNodePtrRange(tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last, std.allocator_colornode_ptr* _Al, std._Scalar_ptr_iterator_tag _Cat)
 	{
 	}
 
-	public static unsafe void UninitializedFillNodePtrs(tilesetpal.colorsubdivision.colornode** _First, uint _Count, tilesetpal.colorsubdivision.colornode** _Val, std.cq* _Al, std._Scalar_ptr_iterator_tag _Cat)
+	public static unsafe void UninitializedFillNodePtrs(tilesetpal.colorsubdivision.colornode** _First, uint _Count, tilesetpal.colorsubdivision.colornode** _Val, std.allocator_colornode_ptr* _Al, std._Scalar_ptr_iterator_tag _Cat)
 	{
 		FillNNodePtrs(_First, _Count, _Val);
 	}
 
-	public static unsafe tilesetpal.colorsubdivision.colornode** CopyNodePtrs(tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last, tilesetpal.colorsubdivision.colornode** _Dest, std.cq* _Al)
+	public static unsafe tilesetpal.colorsubdivision.colornode** CopyNodePtrs(tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last, tilesetpal.colorsubdivision.colornode** _Dest, std.allocator_colornode_ptr* _Al)
 	{
 		std._Scalar_ptr_iterator_tag v1 = NodePtrCategory(_First, _Dest);
 		tilesetpal.colorsubdivision.colornode** v2 = CopyNodePtrs(_First, _Last, _Dest, _Al, v1);
@@ -2214,9 +2214,9 @@ internal partial class Module
 		return (tilesetpal.colorsubdivision.colornode**)v2;
 	}
 
-	public static unsafe std.cp.iterator* NodePtrIteratorSubtract(std.cp.iterator* _this, int _Off)
+	public static unsafe std.vector_colornode_ptr.iterator* NodePtrIteratorSubtract(std.vector_colornode_ptr.iterator* _this, int _Off)
 	{
-		std.cp.iterator* v1 = NodePtrIteratorAdd(_this, -_Off);
+		std.vector_colornode_ptr.iterator* v1 = NodePtrIteratorAdd(_this, -_Off);
 		return v1;
 	}
 
@@ -2231,7 +2231,7 @@ internal partial class Module
 	/// <summary>
 	/// Returns one past the last copied element, so consecutive copies can be chained.
 	/// </summary>
-	public static unsafe tilesetpal.colorsubdivision.colornode** CopyNodePtrs(tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last, tilesetpal.colorsubdivision.colornode** _Dest, std.cq* _Al, std._Scalar_ptr_iterator_tag _Cat)
+	public static unsafe tilesetpal.colorsubdivision.colornode** CopyNodePtrs(tilesetpal.colorsubdivision.colornode** _First, tilesetpal.colorsubdivision.colornode** _Last, tilesetpal.colorsubdivision.colornode** _Dest, std.allocator_colornode_ptr* _Al, std._Scalar_ptr_iterator_tag _Cat)
 	{
 		uint v1 = (uint)(int)((nint)_Last - (nint)_First >> 2);
 		nint v2 = (nint)memmove(_Dest, _First, v1 * 4u) + (int)(v1 * 4u);
@@ -2578,40 +2578,40 @@ internal partial class Module
 		return _Iosbase;
 	}
 
-	public static unsafe void FstreamVbaseDestructor(std.cz* _this)
+	public static unsafe void FstreamVbaseDestructor(std.fstream* _this)
 	{
-		FstreamDestructor((std.cz*)((nint)_this + 84));
-		IosDestructor((std.ad*)((nint)_this + 84));
+		FstreamDestructor((std.fstream*)((nint)_this + 84));
+		IosDestructor((std.ios*)((nint)_this + 84));
 	}
 
 	/// <summary>
 	/// Before reporting end of input, the read end is extended to the furthest point that has been
 	/// written, so data written after the last read becomes readable.
 	/// </summary>
-	public static unsafe int StringbufUnderflow(std.dd* _this)
+	public static unsafe int StringbufUnderflow(std.stringbuf* _this)
 	{
 		int v1;
-		if (StreambufGptr((std.ae*)_this) == null)
+		if (StreambufGptr((std.streambuf*)_this) == null)
 		{
 			v1 = Eof();
 		}
-		else if ((nuint)(nint)StreambufGptr((std.ae*)_this) < (nuint)(nint)StreambufEgptr((std.ae*)_this))
+		else if ((nuint)(nint)StreambufGptr((std.streambuf*)_this) < (nuint)(nint)StreambufEgptr((std.streambuf*)_this))
 		{
-			v1 = ToIntType(StreambufGptr((std.ae*)_this));
+			v1 = ToIntType(StreambufGptr((std.streambuf*)_this));
 		}
-		else if ((*(int*)((nint)_this + 64) & 4) != 0 || StreambufPptr((std.ae*)_this) == null || (nuint)(nint)StreambufPptr((std.ae*)_this) <= (nuint)(nint)StreambufGptr((std.ae*)_this) && !((uint)(*(int*)((nint)_this + 60)) > (nuint)(nint)StreambufGptr((std.ae*)_this)))
+		else if ((*(int*)((nint)_this + 64) & 4) != 0 || StreambufPptr((std.streambuf*)_this) == null || (nuint)(nint)StreambufPptr((std.streambuf*)_this) <= (nuint)(nint)StreambufGptr((std.streambuf*)_this) && !((uint)(*(int*)((nint)_this + 60)) > (nuint)(nint)StreambufGptr((std.streambuf*)_this)))
 		{
 			v1 = Eof();
 		}
 		else
 		{
-			if (!((uint)(*(int*)((nint)_this + 60)) >= (nuint)(nint)StreambufPptr((std.ae*)_this)))
+			if (!((uint)(*(int*)((nint)_this + 60)) >= (nuint)(nint)StreambufPptr((std.streambuf*)_this)))
 			{
-				*(int*)((nint)_this + 60) = (int)StreambufPptr((std.ae*)_this);
+				*(int*)((nint)_this + 60) = (int)StreambufPptr((std.streambuf*)_this);
 			}
 
-			StreambufSetg((std.ae*)_this, StreambufEback((std.ae*)_this), StreambufGptr((std.ae*)_this), (sbyte*)*(int*)((nint)_this + 60));
-			v1 = ToIntType(StreambufGptr((std.ae*)_this));
+			StreambufSetg((std.streambuf*)_this, StreambufEback((std.streambuf*)_this), StreambufGptr((std.streambuf*)_this), (sbyte*)*(int*)((nint)_this + 60));
+			v1 = ToIntType(StreambufGptr((std.streambuf*)_this));
 		}
 
 		return v1;
@@ -2621,22 +2621,22 @@ internal partial class Module
 	/// The end offset is updated first, so seeks relative to the end count characters written since
 	/// the last read.
 	/// </summary>
-	public static unsafe std.ac* StringbufSeekoff(std.dd* _this, std.ac* _Result, int _Off, int _Way, int _Which)
+	public static unsafe std.streampos* StringbufSeekoff(std.stringbuf* _this, std.streampos* _Result, int _Off, int _Way, int _Which)
 	{
-		if (StreambufPptr((std.ae*)_this) != null && !((uint)(*(int*)((nint)_this + 60)) >= (nuint)(nint)StreambufPptr((std.ae*)_this)))
+		if (StreambufPptr((std.streambuf*)_this) != null && !((uint)(*(int*)((nint)_this + 60)) >= (nuint)(nint)StreambufPptr((std.streambuf*)_this)))
 		{
-			*(int*)((nint)_this + 60) = (int)StreambufPptr((std.ae*)_this);
+			*(int*)((nint)_this + 60) = (int)StreambufPptr((std.streambuf*)_this);
 		}
 
-		if ((_Which & 1) != 0 && StreambufGptr((std.ae*)_this) != null)
+		if ((_Which & 1) != 0 && StreambufGptr((std.streambuf*)_this) != null)
 		{
 			if (_Way == 2)
 			{
-				_Off = (int)(_Off + (*(int*)((nint)_this + 60) - (nint)StreambufEback((std.ae*)_this)));
+				_Off = (int)(_Off + (*(int*)((nint)_this + 60) - (nint)StreambufEback((std.streambuf*)_this)));
 			}
 			else if (_Way == 1 && (_Which & 2) == 0)
 			{
-				_Off = (int)(_Off + ((nint)StreambufGptr((std.ae*)_this) - (nint)StreambufEback((std.ae*)_this)));
+				_Off = (int)(_Off + ((nint)StreambufGptr((std.streambuf*)_this) - (nint)StreambufEback((std.streambuf*)_this)));
 			}
 			else if (_Way != 0)
 			{
@@ -2645,12 +2645,12 @@ internal partial class Module
 
 			// Targets beyond the written end, or before the start, fail with the bad offset, and
 			// the position is left unchanged.
-			if (0 <= _Off && !(_Off > *(int*)((nint)_this + 60) - (nint)StreambufEback((std.ae*)_this)))
+			if (0 <= _Off && !(_Off > *(int*)((nint)_this + 60) - (nint)StreambufEback((std.streambuf*)_this)))
 			{
-				StreambufGbump((std.ae*)_this, (int)((nint)StreambufEback((std.ae*)_this) - (nint)StreambufGptr((std.ae*)_this) + _Off));
-				if ((_Which & 2) != 0 && StreambufPptr((std.ae*)_this) != null)
+				StreambufGbump((std.streambuf*)_this, (int)((nint)StreambufEback((std.streambuf*)_this) - (nint)StreambufGptr((std.streambuf*)_this) + _Off));
+				if ((_Which & 2) != 0 && StreambufPptr((std.streambuf*)_this) != null)
 				{
-					StreambufSetp((std.ae*)_this, StreambufPbase((std.ae*)_this), StreambufGptr((std.ae*)_this), StreambufEpptr((std.ae*)_this));
+					StreambufSetp((std.streambuf*)_this, StreambufPbase((std.streambuf*)_this), StreambufGptr((std.streambuf*)_this), StreambufEpptr((std.streambuf*)_this));
 				}
 			}
 			else
@@ -2658,24 +2658,24 @@ internal partial class Module
 				_Off = _BADOFF;
 			}
 		}
-		else if ((_Which & 2) != 0 && StreambufPptr((std.ae*)_this) != null)
+		else if ((_Which & 2) != 0 && StreambufPptr((std.streambuf*)_this) != null)
 		{
 			if (_Way == 2)
 			{
-				_Off = (int)(_Off + (*(int*)((nint)_this + 60) - (nint)StreambufEback((std.ae*)_this)));
+				_Off = (int)(_Off + (*(int*)((nint)_this + 60) - (nint)StreambufEback((std.streambuf*)_this)));
 			}
 			else if (_Way == 1)
 			{
-				_Off = (int)(_Off + ((nint)StreambufPptr((std.ae*)_this) - (nint)StreambufEback((std.ae*)_this)));
+				_Off = (int)(_Off + ((nint)StreambufPptr((std.streambuf*)_this) - (nint)StreambufEback((std.streambuf*)_this)));
 			}
 			else if (_Way != 0)
 			{
 				_Off = _BADOFF;
 			}
 
-			if (0 <= _Off && !(_Off > *(int*)((nint)_this + 60) - (nint)StreambufEback((std.ae*)_this)))
+			if (0 <= _Off && !(_Off > *(int*)((nint)_this + 60) - (nint)StreambufEback((std.streambuf*)_this)))
 			{
-				StreambufPbump((std.ae*)_this, (int)((nint)StreambufEback((std.ae*)_this) - (nint)StreambufPptr((std.ae*)_this) + _Off));
+				StreambufPbump((std.streambuf*)_this, (int)((nint)StreambufEback((std.streambuf*)_this) - (nint)StreambufPptr((std.streambuf*)_this) + _Off));
 			}
 			else
 			{
@@ -2691,13 +2691,13 @@ internal partial class Module
 		return _Result;
 	}
 
-	public static unsafe void StringStreamVbaseDestructor(std.dc* _this)
+	public static unsafe void StringStreamVbaseDestructor(std.stringstream* _this)
 	{
-		StringStreamDestructor((std.dc*)((nint)_this + 12));
-		IosDestructor((std.ad*)((nint)_this + 12));
+		StringStreamDestructor((std.stringstream*)((nint)_this + 12));
+		IosDestructor((std.ios*)((nint)_this + 12));
 	}
 
-	public static unsafe sbyte IosFill(std.ad* _this)
+	public static unsafe sbyte IosFill(std.ios* _this)
 	{
 		sbyte v1 = *(sbyte*)((nint)_this + 48);
 		return v1;
@@ -2707,31 +2707,31 @@ internal partial class Module
 	/// Frees only when bit 1 says the buffer was allocated here. All pointers and the end offset
 	/// are reset, and the ownership bit is cleared.
 	/// </summary>
-	public static unsafe void StringbufTidy(std.dd* _this)
+	public static unsafe void StringbufTidy(std.stringbuf* _this)
 	{
 		if ((*(int*)((nint)_this + 64) & 1) != 0)
 		{
 			sbyte* a1;
-			if (StreambufPptr((std.ae*)_this) != null)
+			if (StreambufPptr((std.streambuf*)_this) != null)
 			{
-				a1 = StreambufEpptr((std.ae*)_this);
+				a1 = StreambufEpptr((std.streambuf*)_this);
 			}
 			else
 			{
-				a1 = StreambufEgptr((std.ae*)_this);
+				a1 = StreambufEgptr((std.streambuf*)_this);
 			}
 
-			CharDeallocate((std.z*)((nint)_this + 68), StreambufEback((std.ae*)_this), (uint)(int)((nint)a1 - (nint)StreambufEback((std.ae*)_this)));
+			CharDeallocate((std.allocator_char*)((nint)_this + 68), StreambufEback((std.streambuf*)_this), (uint)(int)((nint)a1 - (nint)StreambufEback((std.streambuf*)_this)));
 		}
 
-		StreambufSetg((std.ae*)_this, null, null, null);
-		StreambufSetp((std.ae*)_this, null, null);
+		StreambufSetg((std.streambuf*)_this, null, null, null);
+		StreambufSetp((std.streambuf*)_this, null, null);
 		*(int*)((nint)_this + 60) = 0;
 		*(int*)((nint)_this + 64) = *(int*)((nint)_this + 64) & -2;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.da* OstreambufIteratorConstructor(std.da* _this, std.ae* _Sb)
+	public static unsafe std.ostreambuf_iterator* OstreambufIteratorConstructor(std.ostreambuf_iterator* _this, std.streambuf* _Sb)
 	{
 		*(sbyte*)_this = 0;
 		*(int*)((nint)_this + 4) = (int)_Sb;
@@ -2739,7 +2739,7 @@ internal partial class Module
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool OstreambufIteratorFailed(std.da* _this)
+	public static unsafe bool OstreambufIteratorFailed(std.ostreambuf_iterator* _this)
 	{
 		byte v1 = *(byte*)_this;
 		return v1 != 0;
@@ -2749,26 +2749,26 @@ internal partial class Module
 	/// The input is always copied, never referenced. The end offset at 60 marks the end of the
 	/// copied data. Bit 1 records ownership, so that StringbufTidy frees the copy.
 	/// </summary>
-	public static unsafe void StringbufInit(std.dd* _this, sbyte* _Ptr, uint _Count, int _State)
+	public static unsafe void StringbufInit(std.stringbuf* _this, sbyte* _Ptr, uint _Count, int _State)
 	{
 		*(int*)((nint)_this + 60) = 0;
 		*(int*)((nint)_this + 64) = _State;
 		if (_Count != 0u && (*(int*)((nint)_this + 64) & 6) != 6)
 		{
-			sbyte* v1 = CharAllocate((std.z*)((nint)_this + 68), _Count);
+			sbyte* v1 = CharAllocate((std.allocator_char*)((nint)_this + 68), _Count);
 			CharCopy(v1, _Ptr, _Count);
 			*(int*)((nint)_this + 60) = (int)((nint)v1 + (int)_Count);
 			if ((*(int*)((nint)_this + 64) & 4) == 0)
 			{
-				StreambufSetg((std.ae*)_this, v1, v1, (sbyte*)((nint)v1 + (int)_Count));
+				StreambufSetg((std.streambuf*)_this, v1, v1, (sbyte*)((nint)v1 + (int)_Count));
 			}
 
 			if ((*(int*)((nint)_this + 64) & 2) == 0)
 			{
-				StreambufSetp((std.ae*)_this, v1, (sbyte*)((nint)v1 + (int)_Count));
-				if (StreambufGptr((std.ae*)_this) == null)
+				StreambufSetp((std.streambuf*)_this, v1, (sbyte*)((nint)v1 + (int)_Count));
+				if (StreambufGptr((std.streambuf*)_this) == null)
 				{
-					StreambufSetg((std.ae*)_this, v1, null, v1);
+					StreambufSetg((std.streambuf*)_this, v1, null, v1);
 				}
 			}
 
@@ -2776,7 +2776,7 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe int StringbufGetstate(std.dd* _this, int _Mode)
+	public static unsafe int StringbufGetstate(std.stringbuf* _this, int _Mode)
 	{
 		int v1 = 0;
 		if ((_Mode & 1) == 0)
@@ -2802,7 +2802,7 @@ internal partial class Module
 	/// alternate-form flag, a precision taken from the argument list, an optional length modifier
 	/// and a conversion letter chosen from the flags. The buffer must have room for 8 bytes.
 	/// </summary>
-	public static unsafe sbyte* FormatFloatSpec(std.db* _this, sbyte* _Fmt, sbyte _Spec, int _Flags)
+	public static unsafe sbyte* FormatFloatSpec(std.num_put* _this, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
 		sbyte* v1 = _Fmt;
 		*v1 = 37;
@@ -2861,7 +2861,7 @@ internal partial class Module
 	/// replaced by a three-character 64-bit size prefix, and the base flags select the conversion
 	/// letter.
 	/// </summary>
-	public static unsafe sbyte* FormatIntSpec(std.db* _this, sbyte* _Fmt, sbyte* _Spec, int _Flags)
+	public static unsafe sbyte* FormatIntSpec(std.num_put* _this, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
 		sbyte* v1 = _Fmt;
 		*v1 = 37;
@@ -2930,31 +2930,31 @@ internal partial class Module
 		return _Fmt;
 	}
 
-	public static unsafe sbyte NumpunctDecimalPoint(std.de* _this)
+	public static unsafe sbyte NumpunctDecimalPoint(std.numpunct* _this)
 	{
 		sbyte v1 = *(sbyte*)((nint)_this + 12);
 		return v1;
 	}
 
-	public static unsafe sbyte NumpunctThousandsSep(std.de* _this)
+	public static unsafe sbyte NumpunctThousandsSep(std.numpunct* _this)
 	{
 		sbyte v1 = *(sbyte*)((nint)_this + 13);
 		return v1;
 	}
 
-	public static unsafe std.d* NumpunctGrouping(std.de* _this, std.d* _Dest)
+	public static unsafe std.@string* NumpunctGrouping(std.numpunct* _this, std.@string* _Dest)
 	{
 		StringConstructor(_Dest, (sbyte*)*(int*)((nint)_this + 8));
 		return _Dest;
 	}
 
-	public static unsafe std.d* NumpunctFalsename(std.de* _this, std.d* _Dest)
+	public static unsafe std.@string* NumpunctFalsename(std.numpunct* _this, std.@string* _Dest)
 	{
 		StringConstructor(_Dest, (sbyte*)*(int*)((nint)_this + 16));
 		return _Dest;
 	}
 
-	public static unsafe std.d* NumpunctTruename(std.de* _this, std.d* _Dest)
+	public static unsafe std.@string* NumpunctTruename(std.numpunct* _this, std.@string* _Dest)
 	{
 		StringConstructor(_Dest, (sbyte*)*(int*)((nint)_this + 20));
 		return _Dest;
@@ -2964,7 +2964,7 @@ internal partial class Module
 	/// Existing characters from _Off onwards are moved up before the gap is filled. The move
 	/// handles overlap, so the order of the two calls matters.
 	/// </summary>
-	public static unsafe std.d* StringInsert(std.d* _this, uint _Off, uint _Count, sbyte _Ch)
+	public static unsafe std.@string* StringInsert(std.@string* _this, uint _Off, uint _Count, sbyte _Ch)
 	{
 		if ((uint)(*(int*)((nint)_this + 20)) < _Off)
 		{
@@ -2990,17 +2990,17 @@ internal partial class Module
 		return _this;
 	}
 
-	public static unsafe std.da* OstreambufIteratorDeref(std.da* _this)
+	public static unsafe std.ostreambuf_iterator* OstreambufIteratorDeref(std.ostreambuf_iterator* _this)
 	{
 		return _this;
 	}
 
-	public static unsafe std.da* OstreambufIteratorIncrement(std.da* _this)
+	public static unsafe std.ostreambuf_iterator* OstreambufIteratorIncrement(std.ostreambuf_iterator* _this)
 	{
 		return _this;
 	}
 
-	public static unsafe void NumpunctTidy(std.de* _this)
+	public static unsafe void NumpunctTidy(std.numpunct* _this)
 	{
 		DeleteArray((void*)*(int*)((nint)_this + 8));
 		DeleteArray((void*)*(int*)((nint)_this + 16));
@@ -3201,38 +3201,38 @@ internal partial class Module
 	/// it was given does not matter.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool FileIsPalette(tilesetpal.paletteloader* _this, std.bj* p_inFile)
+	public static unsafe bool FileIsPalette(tilesetpal.paletteloader* _this, std.ifstream* p_inFile)
 	{
-		IstreamSeekg((std.o*)p_inFile, 0, 0);
-		return IstreamGet((std.o*)p_inFile) == 10;
+		IstreamSeekg((std.istream*)p_inFile, 0, 0);
+		return IstreamGet((std.istream*)p_inFile) == 10;
 	}
 
 	/// <summary>
 	/// The byte 769 bytes before the end of the file chooses the layout. If it equals 12, the 768
 	/// bytes after it are read as 256 RGB triples, in file order.
 	/// </summary>
-	public static unsafe void DoLoadColors(tilesetpal.paletteloader* _this, std.bj* p_inFile)
+	public static unsafe void DoLoadColors(tilesetpal.paletteloader* _this, std.ifstream* p_inFile)
 	{
-		IstreamSeekg((std.o*)p_inFile, -769, 2);
-		if (IstreamGet((std.o*)p_inFile) == 12)
+		IstreamSeekg((std.istream*)p_inFile, -769, 2);
+		if (IstreamGet((std.istream*)p_inFile) == 12)
 		{
 			for (int v1 = 0; v1 < 256; v1++)
 			{
-				*(sbyte*)((nint)_this + v1 * 3) = (sbyte)IstreamGet((std.o*)p_inFile);
-				*(sbyte*)((nint)_this + v1 * 3 + 1) = (sbyte)IstreamGet((std.o*)p_inFile);
-				*(sbyte*)((nint)_this + v1 * 3 + 2) = (sbyte)IstreamGet((std.o*)p_inFile);
+				*(sbyte*)((nint)_this + v1 * 3) = (sbyte)IstreamGet((std.istream*)p_inFile);
+				*(sbyte*)((nint)_this + v1 * 3 + 1) = (sbyte)IstreamGet((std.istream*)p_inFile);
+				*(sbyte*)((nint)_this + v1 * 3 + 2) = (sbyte)IstreamGet((std.istream*)p_inFile);
 			}
 		}
 		else
 		{
 			// In the other layout, the header's 16 triples are read starting at byte 16. Entries 16
 			// to 255 are zeroed so that no colour from an earlier load remains.
-			IstreamSeekg((std.o*)p_inFile, 16, 0);
+			IstreamSeekg((std.istream*)p_inFile, 16, 0);
 			for (int v2 = 0; v2 < 16; v2++)
 			{
-				*(sbyte*)((nint)_this + v2 * 3) = (sbyte)IstreamGet((std.o*)p_inFile);
-				*(sbyte*)((nint)_this + v2 * 3 + 1) = (sbyte)IstreamGet((std.o*)p_inFile);
-				*(sbyte*)((nint)_this + v2 * 3 + 2) = (sbyte)IstreamGet((std.o*)p_inFile);
+				*(sbyte*)((nint)_this + v2 * 3) = (sbyte)IstreamGet((std.istream*)p_inFile);
+				*(sbyte*)((nint)_this + v2 * 3 + 1) = (sbyte)IstreamGet((std.istream*)p_inFile);
+				*(sbyte*)((nint)_this + v2 * 3 + 2) = (sbyte)IstreamGet((std.istream*)p_inFile);
 			}
 
 			for (int v3 = 16; v3 < 256; v3++)
@@ -3250,7 +3250,7 @@ internal partial class Module
 		return v1;
 	}
 
-	public static unsafe std.m* Endl(std.m* _Ostr)
+	public static unsafe std.ostream* Endl(std.ostream* _Ostr)
 	{
 		aep(_Ostr, 10);
 		aer(_Ostr);
@@ -3267,25 +3267,25 @@ internal partial class Module
 	{
 	}
 
-	public static unsafe std.d* StringAssignOperator(std.d* _this, sbyte* _Ptr)
+	public static unsafe std.@string* StringAssignOperator(std.@string* _this, sbyte* _Ptr)
 	{
-		std.d* v1 = StringAssign(_this, _Ptr);
+		std.@string* v1 = StringAssign(_this, _Ptr);
 		return v1;
 	}
 
-	public static unsafe uint StringLength(std.d* _this)
+	public static unsafe uint StringLength(std.@string* _this)
 	{
 		int v1 = *(int*)((nint)_this + 20);
 		return (uint)v1;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool StringEqualsChars(std.d* _Left, sbyte* _Right)
+	public static unsafe bool StringEqualsChars(std.@string* _Left, sbyte* _Right)
 	{
 		return StringCompare(_Left, _Right) == 0;
 	}
 
-	public static unsafe int StringCompare(std.d* _this, sbyte* _Ptr)
+	public static unsafe int StringCompare(std.@string* _this, sbyte* _Ptr)
 	{
 		int v1 = StringCompare(_this, 0u, (uint)(*(int*)((nint)_this + 20)), _Ptr, CharLength(_Ptr));
 		return v1;
@@ -3295,7 +3295,7 @@ internal partial class Module
 	/// Compares at most the shorter length. When one string is a prefix of the other, the shorter
 	/// one sorts first.
 	/// </summary>
-	public static unsafe int StringCompare(std.d* _this, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+	public static unsafe int StringCompare(std.@string* _this, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
 	{
 		if ((uint)(*(int*)((nint)_this + 20)) < _Off)
 		{
@@ -3430,50 +3430,50 @@ internal partial class Module
 		return *(int*)((nint)_this + 8) < *(int*)((nint)p_rhs + 8);
 	}
 
-	public static unsafe void HsviVectorDestructor(std.ec* _this)
+	public static unsafe void HsviVectorDestructor(std.priority_queue_hsvi* _this)
 	{
-		HsviVectorValDestructor((std.ed*)_this);
+		HsviVectorValDestructor((std.vector_hsvi*)_this);
 	}
 
-	public static unsafe void HsviVectorValDestructor(std.ed* _this)
+	public static unsafe void HsviVectorValDestructor(std.vector_hsvi* _this)
 	{
 		HsviVectorTidy(_this);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.ec* HsviVectorConstructor(std.ec* _this)
+	public static unsafe std.priority_queue_hsvi* HsviVectorConstructor(std.priority_queue_hsvi* _this)
 	{
-		HsviVectorValConstructor((std.ed*)_this);
+		HsviVectorValConstructor((std.vector_hsvi*)_this);
 		return _this;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool HsviVectorEmpty(std.ec* _this)
+	public static unsafe bool HsviVectorEmpty(std.priority_queue_hsvi* _this)
 	{
-		bool v1 = HsviVectorEmptyCore((std.ed*)_this);
+		bool v1 = HsviVectorEmptyCore((std.vector_hsvi*)_this);
 		return v1;
 	}
 
-	public static unsafe hsvi* HsviVectorAccess(std.ec* _this)
+	public static unsafe hsvi* HsviVectorAccess(std.priority_queue_hsvi* _this)
 	{
-		hsvi* v1 = HsviVectorFront((std.ed*)_this);
+		hsvi* v1 = HsviVectorFront((std.vector_hsvi*)_this);
 		return v1;
 	}
 
-	public static unsafe std.ed.iterator* HsviVectorBegin(std.ed* _this, std.ed.iterator* _Result)
+	public static unsafe std.vector_hsvi.iterator* HsviVectorBegin(std.vector_hsvi* _this, std.vector_hsvi.iterator* _Result)
 	{
 		HsviIteratorConstructor(_Result, (hsvi*)*(int*)((nint)_this + 4));
 		return _Result;
 	}
 
-	public static unsafe std.ed.iterator* HsviVectorEnd(std.ed* _this, std.ed.iterator* _Result)
+	public static unsafe std.vector_hsvi.iterator* HsviVectorEnd(std.vector_hsvi* _this, std.vector_hsvi.iterator* _Result)
 	{
 		HsviIteratorConstructor(_Result, (hsvi*)*(int*)((nint)_this + 8));
 		return _Result;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool HsviVectorEmptyCore(std.ed* _this)
+	public static unsafe bool HsviVectorEmptyCore(std.vector_hsvi* _this)
 	{
 		return HsviVectorSize(_this) == 0u;
 	}
@@ -3481,7 +3481,7 @@ internal partial class Module
 	/// <summary>
 	/// Popping an empty vector does nothing.
 	/// </summary>
-	public static unsafe void HsviVectorPopBack(std.ed* _this)
+	public static unsafe void HsviVectorPopBack(std.vector_hsvi* _this)
 	{
 		if (!HsviVectorEmptyCore(_this))
 		{
@@ -3493,12 +3493,12 @@ internal partial class Module
 	/// <summary>
 	/// Frees the block and always resets all three pointers to null.
 	/// </summary>
-	public static unsafe void HsviVectorTidy(std.ed* _this)
+	public static unsafe void HsviVectorTidy(std.vector_hsvi* _this)
 	{
 		if (*(int*)((nint)_this + 4) != 0)
 		{
 			HsviVectorDestroy(_this, (hsvi*)*(int*)((nint)_this + 4), (hsvi*)*(int*)((nint)_this + 8));
-			HsviDeallocate((std.ef*)_this, (hsvi*)*(int*)((nint)_this + 4), (uint)(*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4) >> 4));
+			HsviDeallocate((std.allocator_hsvi*)_this, (hsvi*)*(int*)((nint)_this + 4), (uint)(*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4) >> 4));
 		}
 
 		*(int*)((nint)_this + 4) = 0;
@@ -3506,7 +3506,7 @@ internal partial class Module
 		*(int*)((nint)_this + 12) = 0;
 	}
 
-	public static unsafe uint HsviVectorCapacity(std.ed* _this)
+	public static unsafe uint HsviVectorCapacity(std.vector_hsvi* _this)
 	{
 		int v1;
 		if (*(int*)((nint)_this + 4) == 0)
@@ -3521,7 +3521,7 @@ internal partial class Module
 		return (uint)v1;
 	}
 
-	public static unsafe uint HsviVectorSize(std.ed* _this)
+	public static unsafe uint HsviVectorSize(std.vector_hsvi* _this)
 	{
 		int v1;
 		if (*(int*)((nint)_this + 4) == 0)
@@ -3541,7 +3541,7 @@ internal partial class Module
 	/// nothing.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool HsviVectorBuy(std.ed* _this, uint _Capacity)
+	public static unsafe bool HsviVectorBuy(std.vector_hsvi* _this, uint _Capacity)
 	{
 		*(int*)((nint)_this + 4) = 0;
 		*(int*)((nint)_this + 8) = 0;
@@ -3559,7 +3559,7 @@ internal partial class Module
 			}
 			else
 			{
-				*(int*)((nint)_this + 4) = (int)HsviAllocate((std.ef*)_this, _Capacity);
+				*(int*)((nint)_this + 4) = (int)HsviAllocate((std.allocator_hsvi*)_this, _Capacity);
 				*(int*)((nint)_this + 8) = *(int*)((nint)_this + 4);
 				*(int*)((nint)_this + 12) = *(int*)((nint)_this + 4) + (int)_Capacity * 16;
 			}
@@ -3570,81 +3570,81 @@ internal partial class Module
 		return v1 != 0;
 	}
 
-	public static unsafe void HsviVectorDestroy(std.ed* _this, hsvi* _First, hsvi* _Last)
+	public static unsafe void HsviVectorDestroy(std.vector_hsvi* _this, hsvi* _First, hsvi* _Last)
 	{
-		DestroyHsviRange(_First, _Last, (std.ef*)_this);
+		DestroyHsviRange(_First, _Last, (std.allocator_hsvi*)_this);
 	}
 
-	public static unsafe hsvi* HsviVectorUfill(std.ed* _this, hsvi* _Ptr, uint _Count, hsvi* _Val)
+	public static unsafe hsvi* HsviVectorUfill(std.vector_hsvi* _this, hsvi* _Ptr, uint _Count, hsvi* _Val)
 	{
-		UninitializedFillHsvis(_Ptr, _Count, _Val, (std.ef*)_this);
+		UninitializedFillHsvis(_Ptr, _Count, _Val, (std.allocator_hsvi*)_this);
 		nint v1 = (nint)_Ptr + (int)(_Count * 16u);
 		return (hsvi*)v1;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.eg* HsviSimpleAllocConstructor(std.eg* _this, std.ef* _Al)
+	public static unsafe std._Vector_val_hsvi* HsviSimpleAllocConstructor(std._Vector_val_hsvi* _this, std.allocator_hsvi* _Al)
 	{
-		HsviAllocatorConstructor((std.ef*)_this, _Al);
+		HsviAllocatorConstructor((std.allocator_hsvi*)_this, _Al);
 		return _this;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.ef* HsviAllocatorConstructor(std.ef* _this)
+	public static unsafe std.allocator_hsvi* HsviAllocatorConstructor(std.allocator_hsvi* _this)
 	{
 		return _this;
 	}
 
-	public static unsafe void HsviDeallocate(std.ef* _this, hsvi* _Ptr, uint _Count)
+	public static unsafe void HsviDeallocate(std.allocator_hsvi* _this, hsvi* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.ed.iterator* HsviIteratorConstructor(std.ed.iterator* _this, hsvi* _Ptr)
+	public static unsafe std.vector_hsvi.iterator* HsviIteratorConstructor(std.vector_hsvi.iterator* _this, hsvi* _Ptr)
 	{
-		HsviConstIteratorConstructor((std.ed.const_iterator*)_this, _Ptr);
+		HsviConstIteratorConstructor((std.vector_hsvi.const_iterator*)_this, _Ptr);
 		return _this;
 	}
 
-	public static unsafe hsvi* HsviIteratorDeref(std.ed.iterator* _this)
+	public static unsafe hsvi* HsviIteratorDeref(std.vector_hsvi.iterator* _this)
 	{
-		hsvi* v1 = HsviConstIteratorDeref((std.ed.const_iterator*)_this);
+		hsvi* v1 = HsviConstIteratorDeref((std.vector_hsvi.const_iterator*)_this);
 		return v1;
 	}
 
-	public static unsafe uint HsviVectorMaxSize(std.ed* _this)
+	public static unsafe uint HsviVectorMaxSize(std.vector_hsvi* _this)
 	{
-		uint v1 = HsviAllocatorMaxSize((std.ef*)_this);
+		uint v1 = HsviAllocatorMaxSize((std.allocator_hsvi*)_this);
 		return v1;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.ef* HsviAllocatorConstructor(std.ef* _this, std.ef* _Right)
+	public static unsafe std.allocator_hsvi* HsviAllocatorConstructor(std.allocator_hsvi* _this, std.allocator_hsvi* _Right)
 	{
 		return _this;
 	}
 
-	public static unsafe hsvi* HsviAllocate(std.ef* _this, uint _Count)
+	public static unsafe hsvi* HsviAllocate(std.allocator_hsvi* _this, uint _Count)
 	{
 		hsvi* v1 = AllocateHsvis(_Count, null);
 		return v1;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.ed.const_iterator* HsviConstIteratorConstructor(std.ed.const_iterator* _this, hsvi* _Ptr)
+	public static unsafe std.vector_hsvi.const_iterator* HsviConstIteratorConstructor(std.vector_hsvi.const_iterator* _this, hsvi* _Ptr)
 	{
 		*(int*)_this = (int)_Ptr;
 		return _this;
 	}
 
-	public static unsafe hsvi* HsviConstIteratorDeref(std.ed.const_iterator* _this)
+	public static unsafe hsvi* HsviConstIteratorDeref(std.vector_hsvi.const_iterator* _this)
 	{
 		int v1 = *(int*)_this;
 		return (hsvi*)v1;
 	}
 
-	public static unsafe uint HsviAllocatorMaxSize(std.ef* _this)
+	public static unsafe uint HsviAllocatorMaxSize(std.allocator_hsvi* _this)
 	{
 		// Same rule for 16-byte elements: count * 16 must fit in 32 bits.
 		uint v1 = 268435455u;
@@ -3661,21 +3661,21 @@ internal partial class Module
 		return v2;
 	}
 
-	public static unsafe std.ed.iterator* HsviIteratorAdd(std.ed.iterator* _this, int _Off)
+	public static unsafe std.vector_hsvi.iterator* HsviIteratorAdd(std.vector_hsvi.iterator* _this, int _Off)
 	{
 		*(int*)_this = *(int*)_this + _Off * 16;
 		return _this;
 	}
 
-	public static unsafe int HsviIteratorDifference(std.ed.const_iterator* _this, std.ed.const_iterator* _Right)
+	public static unsafe int HsviIteratorDifference(std.vector_hsvi.const_iterator* _this, std.vector_hsvi.const_iterator* _Right)
 	{
 		int v1 = *(int*)_this - *(int*)_Right >> 4;
 		return v1;
 	}
 
-	public static unsafe hsvi* HsviVectorUcopy(std.ed* _this, hsvi* _First, hsvi* _Last, hsvi* _Ptr)
+	public static unsafe hsvi* HsviVectorUcopy(std.vector_hsvi* _this, hsvi* _First, hsvi* _Last, hsvi* _Ptr)
 	{
-		hsvi* v1 = CopyHsvis(_First, _Last, _Ptr, (std.ef*)_this);
+		hsvi* v1 = CopyHsvis(_First, _Last, _Ptr, (std.allocator_hsvi*)_this);
 		return v1;
 	}
 
@@ -3687,30 +3687,30 @@ internal partial class Module
 		return (hsvi*)v1;
 	}
 
-	public static unsafe std.ed.iterator* HsviIteratorDecrement(std.ed.iterator* _this)
+	public static unsafe std.vector_hsvi.iterator* HsviIteratorDecrement(std.vector_hsvi.iterator* _this)
 	{
 		*(int*)_this = *(int*)_this - 16;
 		return _this;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool HsviIteratorNotEquals(std.ed.const_iterator* _this, std.ed.const_iterator* _Right)
+	public static unsafe bool HsviIteratorNotEquals(std.vector_hsvi.const_iterator* _this, std.vector_hsvi.const_iterator* _Right)
 	{
 		return !HsviIteratorEquals(_this, _Right);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool HsviIteratorEquals(std.ed.const_iterator* _this, std.ed.const_iterator* _Right)
+	public static unsafe bool HsviIteratorEquals(std.vector_hsvi.const_iterator* _this, std.vector_hsvi.const_iterator* _Right)
 	{
 		return *(int*)_this == *(int*)_Right;
 	}
 
-	public static unsafe int* HsviIteratorPtrCat(std.ed.iterator _Iter)
+	public static unsafe int* HsviIteratorPtrCat(std.vector_hsvi.iterator _Iter)
 	{
 		return null;
 	}
 
-	public static unsafe hsvi* HsviIteratorValType(std.ed.iterator _Iter)
+	public static unsafe hsvi* HsviIteratorValType(std.vector_hsvi.iterator _Iter)
 	{
 		return null;
 	}
@@ -3721,7 +3721,7 @@ internal partial class Module
 		return v1;
 	}
 
-	public static unsafe void DestroyHsviRange(hsvi* _First, hsvi* _Last, std.ef* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+	public static unsafe void DestroyHsviRange(hsvi* _First, hsvi* _Last, std.allocator_hsvi* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
 	{
 		for (; (nint)_First != (nint)_Last; _First = (hsvi*)((nint)_First + 16))
 		{
@@ -3729,19 +3729,19 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe void HsviConstruct(std.ef* _Al, hsvi* _Ptr, hsvi* _Val)
+	public static unsafe void HsviConstruct(std.allocator_hsvi* _Al, hsvi* _Ptr, hsvi* _Val)
 	{
 		HsviPlacementConstruct(_Ptr, _Val);
 	}
 
-	public static unsafe void HsviDestroy(std.ef* _Al, hsvi* _Ptr)
+	public static unsafe void HsviDestroy(std.allocator_hsvi* _Al, hsvi* _Ptr)
 	{
 		HsviDestroyer(_Ptr);
 	}
 
-	public static unsafe std.ed.iterator* HsviIteratorSubtract(std.ed.iterator* _this, int _Off)
+	public static unsafe std.vector_hsvi.iterator* HsviIteratorSubtract(std.vector_hsvi.iterator* _this, int _Off)
 	{
-		std.ed.iterator* v1 = HsviIteratorAdd(_this, -_Off);
+		std.vector_hsvi.iterator* v1 = HsviIteratorAdd(_this, -_Off);
 		return v1;
 	}
 
@@ -3754,7 +3754,7 @@ internal partial class Module
 	/// value alone.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool GreaterHsvi(std.ee* _this, hsvi* _Left, hsvi* _Right)
+	public static unsafe bool GreaterHsvi(std.greater_hsvi* _this, hsvi* _Left, hsvi* _Right)
 	{
 		bool v1 = HsviCompareValue(_Left, _Right);
 		return v1;

@@ -10,16 +10,16 @@ internal partial class Module
 	public static int FilebufStinit = 0;
 
 	// std::string: inline buffer or heap pointer at 4, size at 20, capacity at 24.
-	public static unsafe void StringEos(std.d* _this, uint _Newsize)
+	public static unsafe void StringEos(std.@string* _this, uint _Newsize)
 	{
 		*(int*)((nint)_this + 20) = (int)_Newsize;
 		*(sbyte*)((nint)StringPtr(_this) + (int)_Newsize) = 0;
 	}
 
-	public static unsafe void StringCopy(std.d* _this, uint _Newsize, uint _Oldlen)
+	public static unsafe void StringCopy(std.@string* _this, uint _Newsize, uint _Oldlen)
 	{
 		uint capacity = _Newsize | 15u;
-		sbyte* buffer = CharAllocate((std.z*)_this, capacity + 1);
+		sbyte* buffer = CharAllocate((std.allocator_char*)_this, capacity + 1);
 		if (0u < _Oldlen)
 		{
 			CharCopy(buffer, StringPtr(_this), _Oldlen);
@@ -31,7 +31,7 @@ internal partial class Module
 		StringEos(_this, _Oldlen);
 	}
 
-	public static unsafe std.d* StringAssign(std.d* _this, sbyte* _Ptr, uint _Count)
+	public static unsafe std.@string* StringAssign(std.@string* _this, sbyte* _Ptr, uint _Count)
 	{
 		if (StringGrow(_this, _Count, false))
 		{
@@ -42,7 +42,7 @@ internal partial class Module
 		return _this;
 	}
 
-	public static unsafe std.d* StringAppend(std.d* _this, sbyte* _Ptr, uint _Count)
+	public static unsafe std.@string* StringAppend(std.@string* _this, sbyte* _Ptr, uint _Count)
 	{
 		uint size = (uint)(*(int*)((nint)_this + 20));
 		if (0u < _Count && StringGrow(_this, size + _Count, false))
@@ -54,7 +54,7 @@ internal partial class Module
 		return _this;
 	}
 
-	public static unsafe void StringConstructor(std.d* _this, sbyte* _Ptr)
+	public static unsafe void StringConstructor(std.@string* _this, sbyte* _Ptr)
 	{
 		StringTidy(_this, false, 0u);
 		StringAssign(_this, _Ptr);
@@ -68,109 +68,109 @@ internal partial class Module
 	{
 	}
 
-	public static unsafe std.ch* UseCodecvtFacet(std.locale* _Loc)
+	public static unsafe std.codecvt* UseCodecvtFacet(std.locale* _Loc)
 	{
 		return null;
 	}
 
-	public static unsafe void FilebufInitcvt(std.cg* _this, std.ch* _Newcvt)
+	public static unsafe void FilebufInitcvt(std.filebuf* _this, std.codecvt* _Newcvt)
 	{
 		*(int*)((nint)_this + 60) = 0;
 	}
 
-	public static unsafe sbyte IosWiden(std.ad* _this, sbyte _Ch)
+	public static unsafe sbyte IosWiden(std.ios* _this, sbyte _Ch)
 	{
 		return _Ch;
 	}
 
-	public static unsafe void IosDestructor(std.ad* _this)
+	public static unsafe void IosDestructor(std.ios* _this)
 	{
 	}
 
-	public static unsafe void OstreamDestructor(std.m* _this)
+	public static unsafe void OstreamDestructor(std.ostream* _this)
 	{
 	}
 
-	public static unsafe void IstreamDestructor(std.o* _this)
+	public static unsafe void IstreamDestructor(std.istream* _this)
 	{
 	}
 
-	public static unsafe void SentryBaseDestructor(std.o._Sentry_base* _this)
+	public static unsafe void SentryBaseDestructor(std.istream._Sentry_base* _this)
 	{
 	}
 
-	public static unsafe void InFileStreamDestructor(std.bj* _this)
+	public static unsafe void InFileStreamDestructor(std.ifstream* _this)
 	{
 	}
 
-	public static unsafe void OutFileStreamDestructor(std.cb* _this)
+	public static unsafe void OutFileStreamDestructor(std.ofstream* _this)
 	{
 	}
 
-	public static unsafe void FstreamDestructor(std.cz* _this)
+	public static unsafe void FstreamDestructor(std.fstream* _this)
 	{
 	}
 
-	public static unsafe void StringStreamDestructor(std.dc* _this)
+	public static unsafe void StringStreamDestructor(std.stringstream* _this)
 	{
 	}
 
 	// Stream buffer: pointers to the get/put pointers at 16, 20, 32, 36 and to the counts at 48, 52.
-	public static unsafe sbyte* StreambufEback(std.ae* _this)
+	public static unsafe sbyte* StreambufEback(std.streambuf* _this)
 	{
 		return (sbyte*)**(int**)((nint)_this + 16);
 	}
 
-	public static unsafe sbyte* StreambufPbase(std.ae* _this)
+	public static unsafe sbyte* StreambufPbase(std.streambuf* _this)
 	{
 		return (sbyte*)**(int**)((nint)_this + 20);
 	}
 
-	public static unsafe sbyte* StreambufGptr(std.ae* _this)
+	public static unsafe sbyte* StreambufGptr(std.streambuf* _this)
 	{
 		return (sbyte*)**(int**)((nint)_this + 32);
 	}
 
-	public static unsafe sbyte* StreambufPptr(std.ae* _this)
+	public static unsafe sbyte* StreambufPptr(std.streambuf* _this)
 	{
 		return (sbyte*)**(int**)((nint)_this + 36);
 	}
 
-	public static unsafe sbyte* StreambufEgptr(std.ae* _this)
+	public static unsafe sbyte* StreambufEgptr(std.streambuf* _this)
 	{
 		return StreambufGptr(_this) + **(int**)((nint)_this + 48);
 	}
 
-	public static unsafe sbyte* StreambufEpptr(std.ae* _this)
+	public static unsafe sbyte* StreambufEpptr(std.streambuf* _this)
 	{
 		return StreambufPptr(_this) + **(int**)((nint)_this + 52);
 	}
 
-	public static unsafe void StreambufGbump(std.ae* _this, int _Off)
+	public static unsafe void StreambufGbump(std.streambuf* _this, int _Off)
 	{
 		**(int**)((nint)_this + 32) += _Off;
 		**(int**)((nint)_this + 48) -= _Off;
 	}
 
-	public static unsafe void StreambufPbump(std.ae* _this, int _Off)
+	public static unsafe void StreambufPbump(std.streambuf* _this, int _Off)
 	{
 		**(int**)((nint)_this + 36) += _Off;
 		**(int**)((nint)_this + 52) -= _Off;
 	}
 
-	public static unsafe void StreambufSetg(std.ae* _this, sbyte* _First, sbyte* _Next, sbyte* _Last)
+	public static unsafe void StreambufSetg(std.streambuf* _this, sbyte* _First, sbyte* _Next, sbyte* _Last)
 	{
 		**(int**)((nint)_this + 16) = (int)_First;
 		**(int**)((nint)_this + 32) = (int)_Next;
 		**(int**)((nint)_this + 48) = (int)(_Last - _Next);
 	}
 
-	public static unsafe void StreambufSetp(std.ae* _this, sbyte* _First, sbyte* _Last)
+	public static unsafe void StreambufSetp(std.streambuf* _this, sbyte* _First, sbyte* _Last)
 	{
 		StreambufSetp(_this, _First, _First, _Last);
 	}
 
-	public static unsafe void StreambufSetp(std.ae* _this, sbyte* _First, sbyte* _Next, sbyte* _Last)
+	public static unsafe void StreambufSetp(std.streambuf* _this, sbyte* _First, sbyte* _Next, sbyte* _Last)
 	{
 		**(int**)((nint)_this + 20) = (int)_First;
 		**(int**)((nint)_this + 36) = (int)_Next;
@@ -178,37 +178,37 @@ internal partial class Module
 	}
 
 	// vector<colornode*>: last element pointer at 8.
-	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrVectorBack(std.cp* _this)
+	public static unsafe tilesetpal.colorsubdivision.colornode** NodePtrVectorBack(std.vector_colornode_ptr* _this)
 	{
 		return (tilesetpal.colorsubdivision.colornode**)*(int*)((nint)_this + 8) - 1;
 	}
 
-	public static unsafe void NodePtrVectorXlen(std.cp* _this)
+	public static unsafe void NodePtrVectorXlen(std.vector_colornode_ptr* _this)
 	{
 		throw new System.InvalidOperationException("vector<T> too long");
 	}
 
 	// vector<hsvi>: first, last and end pointers at 4, 8 and 12.
-	public static unsafe void HsviVectorValConstructor(std.ed* _this)
+	public static unsafe void HsviVectorValConstructor(std.vector_hsvi* _this)
 	{
 		HsviVectorBuy(_this, 0u);
 	}
 
-	public static unsafe hsvi* HsviVectorFront(std.ed* _this)
+	public static unsafe hsvi* HsviVectorFront(std.vector_hsvi* _this)
 	{
 		return (hsvi*)*(int*)((nint)_this + 4);
 	}
 
-	public static unsafe void HsviVectorXlen(std.ed* _this)
+	public static unsafe void HsviVectorXlen(std.vector_hsvi* _this)
 	{
 		throw new System.InvalidOperationException("vector<T> too long");
 	}
 
-	public static unsafe void DestroyHsviRange(hsvi* _First, hsvi* _Last, std.ef* _Al)
+	public static unsafe void DestroyHsviRange(hsvi* _First, hsvi* _Last, std.allocator_hsvi* _Al)
 	{
 	}
 
-	public static unsafe void UninitializedFillHsvis(hsvi* _Ptr, uint _Count, hsvi* _Val, std.ef* _Al)
+	public static unsafe void UninitializedFillHsvis(hsvi* _Ptr, uint _Count, hsvi* _Val, std.allocator_hsvi* _Al)
 	{
 		for (uint i = 0; i < _Count; i++)
 		{
@@ -216,7 +216,7 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe hsvi* CopyHsvis(hsvi* _First, hsvi* _Last, hsvi* _Ptr, std.ef* _Al)
+	public static unsafe hsvi* CopyHsvis(hsvi* _First, hsvi* _Last, hsvi* _Ptr, std.allocator_hsvi* _Al)
 	{
 		for (; _First != _Last; _First++, _Ptr++)
 		{
@@ -231,11 +231,11 @@ internal partial class Module
 		*_Ptr = *_Val;
 	}
 
-	public static unsafe void aep(std.m* _this, sbyte _Ch)
+	public static unsafe void aep(std.ostream* _this, sbyte _Ch)
 	{
 	}
 
-	public static unsafe void aer(std.m* _this)
+	public static unsafe void aer(std.ostream* _this)
 	{
 	}
 }

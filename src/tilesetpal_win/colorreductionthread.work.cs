@@ -164,13 +164,13 @@ namespace tilesetpal_win
 		// Hands a message to the window as the std::string that add_message_callback takes.
 		private unsafe void add_message(string p_message)
 		{
-			std.d* text = (std.d*)Module.@new(28);
+			std.@string* text = (std.@string*)Module.@new(28);
 			Module.StringTidy(text, false, 0u);
 			fixed (byte* ascii = Encoding.ASCII.GetBytes(p_message + "\r\n\0"))
 			{
 				Module.StringAssign(text, (sbyte*)ascii);
 			}
-			this.add_message_callback((std.@string*)text);
+			this.add_message_callback(text);
 			Module.StringDestructor(text);
 			Module.delete(text);
 		}

@@ -116,7 +116,7 @@ namespace tilesetpal_win
 		private static unsafe bool load_pcx(string p_path, byte[] p_colors)
 		{
 			paletteloader* loader = Module.PaletteLoaderConstructor((paletteloader*)Module.@new(1024));
-			std.bj* inFile = Module.InFileStreamOpen((std.bj*)Module.@new(152), p_path);
+			std.ifstream* inFile = Module.InFileStreamOpen((std.ifstream*)Module.@new(152), p_path);
 			bool isPalette = Module.FileIsPalette(loader, inFile);
 			if (isPalette)
 			{
