@@ -3252,8 +3252,8 @@ internal partial class Module
 
 	public static unsafe std.ostream* Endl(std.ostream* _Ostr)
 	{
-		aep(_Ostr, 10);
-		aer(_Ostr);
+		OstreamPut(_Ostr, 10);
+		OstreamFlush(_Ostr);
 		return _Ostr;
 	}
 

@@ -231,11 +231,11 @@ internal partial class Module
 		*_Ptr = *_Val;
 	}
 
-	public static unsafe void aep(std.ostream* _this, sbyte _Ch)
+	public static unsafe void OstreamPut(std.ostream* _this, sbyte _Ch)
 	{
 	}
 
-	public static unsafe void aer(std.ostream* _this)
+	public static unsafe void OstreamFlush(std.ostream* _this)
 	{
 	}
 }
