@@ -232,7 +232,7 @@ namespace tilesetpal_win
 				{
 				// The index box is written only when the value differs, so its ValueChanged
 				// refresh does not fire on every mouse move over the same slot.
-				if ((decimal) i_palettePanelInterface.lastIndexSelected != i_colorIndexNumber.Value)
+				if (i_palettePanelInterface.lastIndexSelected != i_colorIndexNumber.Value)
 					i_colorIndexNumber.Value= new decimal(i_palettePanelInterface.lastIndexSelected);
 				}
 			}
@@ -251,7 +251,7 @@ namespace tilesetpal_win
 				}
 			if (e.Button == MouseButtons.Left)
 				{
-				if ((decimal) i_palettePanelInterface.lastIndexSelected != i_colorIndexNumber.Value)
+				if (i_palettePanelInterface.lastIndexSelected != i_colorIndexNumber.Value)
 					i_colorIndexNumber.Value= new decimal(i_palettePanelInterface.lastIndexSelected);
 				}
 			}

@@ -246,12 +246,10 @@ namespace tilesetpal_win
 			
 			// Invalidate that range
 			rectLeft = minCol * (COLOR_RECT_WIDTH + COLOR_RECT_SPACING) + 4;
-			// The literals 12 and 3 repeat COLOR_RECT_WIDTH and COLOR_RECT_SPACING, so they must
-			// change together with those constants.
-			rectRight = (maxCol + 1) * (12 + 3) + 1 + 4;
+			rectRight = (maxCol + 1) * (COLOR_RECT_WIDTH + COLOR_RECT_SPACING) + 1 + 4;
 			
-			rectTop = minRow * (12 + 3) + 4;
-			rectBottom = (maxRow + 1) * (12 + 3) + 1 + 4;
+			rectTop = minRow * (COLOR_RECT_HEIGHT + COLOR_RECT_SPACING) + 4;
+			rectBottom = (maxRow + 1) * (COLOR_RECT_HEIGHT + COLOR_RECT_SPACING) + 1 + 4;
 			
 			Rectangle tempRect = new Rectangle();
 			
